@@ -38,7 +38,7 @@ namespace Client
             BibExporter exporter;
             switch (bibType)
             {
-                case BibliographyType.BIB_TEX:
+                case BibliographyType.BibTeX:
                     exporter = new ExporterBibTeX();
                     break;
                 case BibliographyType.EndNote:

@@ -44,24 +44,24 @@ namespace Client
             // reports, and note otherwise.
             switch (lit.type)
             {
-                case LiteratureType.ARTICLE:
+                case LiteratureType.Article:
                     bibItem.fields.Add("journal", lit.source);
                     break;
-                case LiteratureType.BOOK:
-                case LiteratureType.IN_BOOK:
-                case LiteratureType.IN_COLLECTION:
+                case LiteratureType.Book:
+                case LiteratureType.Inbook:
+                case LiteratureType.Incollection:
                     bibItem.fields.Add("publisher", lit.source);
                     break;
-                case LiteratureType.MASTER_THESIS:
-                case LiteratureType.PHD_THESIS:
-                case LiteratureType.THESIS:
+                case LiteratureType.MasterThesis:
+                case LiteratureType.PhDThesis:
+                case LiteratureType.BachelorThesis:
                     bibItem.fields.Add("school", lit.source);
                     break;
-                case LiteratureType.CONFERENCE:
-                case LiteratureType.IN_PROCEEDINGS:
+                case LiteratureType.Conference:
+                case LiteratureType.Inproceedings:
                     bibItem.fields.Add("booktitle", lit.source);
                     break;
-                case LiteratureType.TECH_REPORT:
+                case LiteratureType.TechReport:
                     bibItem.fields.Add("institution", lit.source);
                     break;
                 default:
@@ -104,7 +104,7 @@ namespace Client
             string itemType = "";
             switch (theType)
             {
-                case LiteratureType.ARTICLE:
+                case LiteratureType.Article:
                     itemType = "Article";
                     if (!fields.ContainsKey("author"))
                     {
@@ -119,14 +119,14 @@ namespace Client
                         fields.Add("year", "");
                     }
                     break;
-                case LiteratureType.VIDEO:
+                case LiteratureType.Movie:
                     if (!fields.ContainsKey("note"))
                     {
                         fields.Add("note", "");
                     }
                     // A video is written as a Book carrying an extra note.
-                    goto case LiteratureType.BOOK;
-                case LiteratureType.BOOK:
+                    goto case LiteratureType.Book;
+                case LiteratureType.Book:
                     itemType = "Book";
                     if (!fields.ContainsKey("author"))
                     {
@@ -145,11 +145,11 @@ namespace Client
                         fields.Add("year", "");
                     }
                     break;
-                case LiteratureType.BOOKLET:
+                case LiteratureType.Booklet:
                     itemType = "Booklet";
                     break;
-                case LiteratureType.CONFERENCE:
-                case LiteratureType.IN_PROCEEDINGS:
+                case LiteratureType.Conference:
+                case LiteratureType.Inproceedings:
                     itemType = "Inproceedings";
                     if (!fields.ContainsKey("author"))
                     {
@@ -164,7 +164,7 @@ namespace Client
                         fields.Add("year", "");
                     }
                     break;
-                case LiteratureType.IN_BOOK:
+                case LiteratureType.Inbook:
                     itemType = "Inbook";
                     if (!fields.ContainsKey("author"))
                     {
@@ -189,7 +189,7 @@ namespace Client
                         fields.Add("year", "");
                     }
                     break;
-                case LiteratureType.IN_COLLECTION:
+                case LiteratureType.Incollection:
                     itemType = "Incollection";
                     if (!fields.ContainsKey("author"))
                     {
@@ -204,26 +204,26 @@ namespace Client
                         fields.Add("year", "");
                     }
                     break;
-                case LiteratureType.JOURNAL:
+                case LiteratureType.Journal:
                     itemType = "Journal";
                     if (!fields.ContainsKey("volume"))
                     {
                         fields.Add("volume", "");
                     }
                     break;
-                case LiteratureType.MANUAL:
+                case LiteratureType.Manual:
                     itemType = "Manual";
                     break;
-                case LiteratureType.MASTER_THESIS:
+                case LiteratureType.MasterThesis:
                     itemType = "MasterThesis";
-                    goto case LiteratureType.THESIS;
-                case LiteratureType.PHD_THESIS:
+                    goto case LiteratureType.BachelorThesis;
+                case LiteratureType.PhDThesis:
                     itemType = "PhDThesis";
-                    goto case LiteratureType.THESIS;
-                case LiteratureType.THESIS:
+                    goto case LiteratureType.BachelorThesis;
+                case LiteratureType.BachelorThesis:
                     // Only plain theses reach here with no type set by the cases above, and they
                     // are written as Unpublished.
-                    if (theType == LiteratureType.THESIS)
+                    if (theType == LiteratureType.BachelorThesis)
                     {
                         itemType = "Unpublished";
                     }
@@ -240,14 +240,14 @@ namespace Client
                         fields.Add("year", "");
                     }
                     break;
-                case LiteratureType.PROCEEDINGS:
+                case LiteratureType.Proceedings:
                     itemType = "Proceedings";
                     if (!fields.ContainsKey("year"))
                     {
                         fields.Add("year", "");
                     }
                     break;
-                case LiteratureType.TECH_REPORT:
+                case LiteratureType.TechReport:
                     itemType = "TechReport";
                     if (!fields.ContainsKey("author"))
                     {
@@ -262,7 +262,7 @@ namespace Client
                         fields.Add("year", "");
                     }
                     break;
-                case LiteratureType.UNPUBLISHED:
+                case LiteratureType.Unpublished:
                     itemType = "Unpublished";
                     if (!fields.ContainsKey("author"))
                     {
@@ -273,17 +273,17 @@ namespace Client
                         fields.Add("note", "");
                     }
                     break;
-                case LiteratureType.WEB_PAGE:
+                case LiteratureType.Website:
                     itemType = "Misc";
                     break;
-                case LiteratureType.UNKNOWN:
+                case LiteratureType.Ebook:
                     itemType = "Misc";
                     if (!fields.ContainsKey("author"))
                     {
                         fields.Add("author", "");
                     }
                     break;
-                case LiteratureType.MISC:
+                case LiteratureType.Misc:
                     itemType = "Misc";
                     if (!fields.ContainsKey("author"))
                     {
@@ -310,7 +310,7 @@ namespace Client
                 // escapes whitespace, so a title like "C++ (2nd ed.)" comes out as "C\+\+\ \(2nd\
                 // ed\.\)" in the entry.
                 value = Regex.Escape(value);
-                if (theType == LiteratureType.MISC && kvp.Key.ToString() == "note")
+                if (theType == LiteratureType.Misc && kvp.Key.ToString() == "note")
                     value = "\\texttt{" + value + "}";
                 // Each field is written as `    key= "value",` with a comma after the last field
                 // too.

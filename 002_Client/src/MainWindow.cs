@@ -94,7 +94,7 @@ namespace Client
 			else if (searchBox.Text.ToLower().StartsWith("user:"))
 				ShowSearch(searchBox.Text.Substring(5), ResultType.Person, SearchTypes.FreeText);
 			else
-				ShowSearch(searchBox.Text, ResultType.Everything, SearchTypes.FreeText);
+				ShowSearch(searchBox.Text, ResultType.All, SearchTypes.FreeText);
 			searchBox.SelectAll();
 		}
 		private void cmdTagCloud_Click(object sender, EventArgs e)
@@ -118,7 +118,7 @@ namespace Client
 		}
 		private void tagCloud1_TagSelected(object sender, TagControls.TagCloudEventArgs e)
 		{
-			ShowSearch(tagCloud1.SelectedTag, ResultType.Everything, SearchTypes.ByTag);
+			ShowSearch(tagCloud1.SelectedTag, ResultType.All, SearchTypes.ByTag);
 			mainGridView.Focus();
 		}
 		private void tagUpdater()
@@ -173,7 +173,7 @@ namespace Client
 		}
 		private void profileToolStripMenuItem_Click (object sender, EventArgs e)
 		{
-			Messages err = Messages.ERR_UNKNOWN;
+			Messages err = Messages.Fail;
 			DialogResult res = DialogResult.Ignore;
 			PersonInfo person = accessHandler.GetPersonInfo(accessHandler.WhoAmI);
 			// After a failed update the dialog reopens with the edited values. The loop ends on
@@ -358,9 +358,9 @@ namespace Client
 					// Users and tags have no edit dialog, so a double-click runs a search on them
 					// instead.
 					if (item is PersonInfo)
-						ShowSearch(((PersonInfo)item).username, ResultType.Everything, SearchTypes.FreeText);
+						ShowSearch(((PersonInfo)item).username, ResultType.All, SearchTypes.FreeText);
 					if (item is TagInfo)
-						ShowSearch(((TagInfo)item).Name, ResultType.Everything, SearchTypes.ByTag);
+						ShowSearch(((TagInfo)item).Name, ResultType.All, SearchTypes.ByTag);
 					if (item is ReviewInfo) {
 						ReviewInfo review = (ReviewInfo)item;
 						LiteratureEntryView reviewView = new LiteratureEntryView(accessHandler, review.literature, review.project, false);
@@ -450,7 +450,7 @@ namespace Client
 					mainGridView_CellMouseDoubleClick(null, null);
 			}
 			if (id >= 0)
-				ShowSearch(query, ResultType.Everything, SearchTypes.Relevance, id);
+				ShowSearch(query, ResultType.All, SearchTypes.Relevance, id);
 
 		}
 		#endregion
@@ -773,7 +773,7 @@ namespace Client
 			mainGridView.Columns[6].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
 		}
 		public void ShowSearch()
-		{ ShowSearch(null, ResultType.Everything,SearchTypes.FreeText); }
+		{ ShowSearch(null, ResultType.All,SearchTypes.FreeText); }
 		public void ShowSearch(string query, ResultType type, SearchTypes searchType)
 		{ ShowSearch(query, type, searchType, null); }
 		public void ShowSearch(string query, ResultType type, SearchTypes searchType, object tag)

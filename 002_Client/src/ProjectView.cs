@@ -95,14 +95,14 @@ namespace Client
 			// An empty UserName means no role in the list matched the current user. Anyone who is
 			// not the creator loses submit and the member buttons, and panLayout is collapsed to
 			// height 0 so the member grid fills the tab.
-			if(string.IsNullOrEmpty(currentRole.UserName) || currentRole.Type != RoleType.CREATOR)
+			if(string.IsNullOrEmpty(currentRole.UserName) || currentRole.Type != RoleType.Creator)
 			{
 				lnkSubmit.Enabled = false;
 				btnAddMember.Visible = btnRemoveMember.Visible = false;
 				panLayout.Height = 0;
 				// Only creators and supervisees may edit the details. Everyone else gets read-only
 				// fields and no save button.
-				if(string.IsNullOrEmpty(currentRole.UserName) || currentRole.Type != RoleType.SUPERVISEE)
+				if(string.IsNullOrEmpty(currentRole.UserName) || currentRole.Type != RoleType.Member)
 				{
 					txtPITitle.ReadOnly = true;
 					txtPISubject.ReadOnly = true;
@@ -122,7 +122,7 @@ namespace Client
 			// The block above disabled the add button for supervisors, since a supervisor is
 			// neither creator nor supervisee. It is re-enabled here as "Add Suggestion", and
 			// btnAddReference_Click branches on the same role.
-			if(currentRole.Type == RoleType.SUPERVISOR)
+			if(currentRole.Type == RoleType.Supervisor)
 			{
 				this.btnAddReference.Image = null;
 				this.btnAddReference.Text = "    Add Suggestion";
@@ -130,7 +130,7 @@ namespace Client
 				btnAddReference.Image = Client.Properties.Resources.suggestion;
 			}
 			// Supervisors and users without a role can neither remove literature nor add reviews.
-			if(currentRole.Type == RoleType.SUPERVISOR || string.IsNullOrEmpty(currentRole.UserName))
+			if(currentRole.Type == RoleType.Supervisor || string.IsNullOrEmpty(currentRole.UserName))
 			{
 				btnRemoveSelectedBib.Hide();
 				btnReview.Hide();
@@ -215,7 +215,7 @@ namespace Client
 			
 			// Only a successful call switches the form into the created state. On failure
 			// projectinfo, created and dirty keep their old values.
-			if(message == Messages.NO_ERROR)
+			if(message == Messages.OK)
 			{
 				//The project is now saved!
 				this.projectinfo = p;
@@ -373,7 +373,7 @@ namespace Client
 
 		void btnAddReference_Click(object sender, EventArgs e)
 		{
-			if(currentRole.Type == RoleType.SUPERVISOR)
+			if(currentRole.Type == RoleType.Supervisor)
 			{
 				CreateSuggestion cs = new CreateSuggestion(accessHandler.ListLiterature());
 				cs.ShowDialog();
@@ -387,7 +387,7 @@ namespace Client
 			}
 			else
 			{
-				ISearchable[] itemInTheStoreDatabase = accessHandler.ListItems(ResultType.LITERATURE);
+				ISearchable[] itemInTheStoreDatabase = accessHandler.ListItems(ResultType.Literature);
 				ReferenceInfo[] references = this.accessHandler.ListReferences(this.projectinfo.id);
 				Reference cs = new Reference(itemInTheStoreDatabase, references, this.projectinfo.id);
 				cs.ShowDialog();
@@ -505,7 +505,7 @@ namespace Client
 		
 		void dgvLiterature_SelectionChanged(object sender, EventArgs e)
 		{
-			if(dgvMembers.SelectedRows.Count == 1 && (currentRole.Type == RoleType.CREATOR || currentRole.Type == RoleType.SUPERVISEE))
+			if(dgvMembers.SelectedRows.Count == 1 && (currentRole.Type == RoleType.Creator || currentRole.Type == RoleType.Member))
 			{
 				btnRemoveMember.Enabled = true;
 			}
@@ -517,7 +517,7 @@ namespace Client
 		
 		void btnRemoveSelectedBib_Click(object sender, EventArgs e)
 		{
-			if(currentRole.Type == RoleType.CREATOR || currentRole.Type == RoleType.SUPERVISEE)
+			if(currentRole.Type == RoleType.Creator || currentRole.Type == RoleType.Member)
 			{
 				DialogResult result = MessageBox.Show("You are about to remove the reference to \"" + dgvLiterature.SelectedRows[0].Cells["title"].Value.ToString()+"\"\n from the project. Are you sure?\n(The literature entry itself will not be deleted)", "Remove reference?", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 				if(result == DialogResult.Yes)
@@ -581,12 +581,12 @@ namespace Client
 		
 		void btnAddMember_Click(object sender, EventArgs e)
 		{
-			ISearchable[] users = accessHandler.ListItems(ResultType.USERINFO);
+			ISearchable[] users = accessHandler.ListItems(ResultType.Person);
 			RoleInfo[] roles = accessHandler.GetRoles(projectinfo.id);
 			
 			// One role type applies to every user picked in the dialog. addSupervisor switches all
 			// of them to supervisor.
-			RoleType AddRoleType = RoleType.SUPERVISEE;
+			RoleType AddRoleType = RoleType.Member;
 			
 			GetAUser getUsers = new GetAUser(users, roles);
 			getUsers.ShowDialog();
@@ -595,7 +595,7 @@ namespace Client
 			{
 				if(getUsers.addSupervisor)
 				{
-					AddRoleType = RoleType.SUPERVISOR;
+					AddRoleType = RoleType.Supervisor;
 				}
 				accessHandler.AssignUser(selUser, projectinfo.id, AddRoleType);
 				UpdateRoleTable();
@@ -616,7 +616,7 @@ namespace Client
 		{
 			// The creator row cannot be removed, so the button is enabled only for supervisees and
 			// supervisors.
-			if(this.dgvMembers.SelectedRows.Count == 1 && ((RoleType)this.dgvMembers.SelectedRows[0].Cells["Role"].Value == RoleType.SUPERVISEE || (RoleType)this.dgvMembers.SelectedRows[0].Cells["Role"].Value == RoleType.SUPERVISOR))
+			if(this.dgvMembers.SelectedRows.Count == 1 && ((RoleType)this.dgvMembers.SelectedRows[0].Cells["Role"].Value == RoleType.Member || (RoleType)this.dgvMembers.SelectedRows[0].Cells["Role"].Value == RoleType.Supervisor))
 			{
 				this.btnRemoveMember.Enabled = true;
 			}
@@ -689,7 +689,7 @@ namespace Client
 		#region Create Review
 		void btnReview_Click(object sender, EventArgs e)
 		{
-			ISearchable[] itemInTheStoreDatabase = this.accessHandler.ListItems(ResultType.LITERATURE);
+			ISearchable[] itemInTheStoreDatabase = this.accessHandler.ListItems(ResultType.Literature);
 			ReviewInfo[] reviews = this.accessHandler.ListReviews(this.projectinfo.id);
 			Reference r = new Reference(itemInTheStoreDatabase, reviews, this.projectinfo.id);
 			r.ShowDialog();
@@ -743,27 +743,27 @@ namespace Client
 					this.UpdateRoleTable();
 				};
 				
-				if(role.Type == RoleType.SUPERVISEE)
+				if(role.Type == RoleType.Member)
 				{
 					//Selected user is a member
 					ToolStripMenuItem item1003 = new ToolStripMenuItem("Change to Supervisor");
 					item1003.Enabled = true;
 					item1003.Click += alsoSuperHandler ?? (alsoSuperHandler = delegate
 					                                      {
-					                                      	accessHandler.AssignUser(role.UserName, role.Project, RoleType.SUPERVISOR);
+					                                      	accessHandler.AssignUser(role.UserName, role.Project, RoleType.Supervisor);
 					                                      	this.UpdateRoleTable();
 					                                      });
 					this.contextPeople.Items.Add(item1003);
 					this.contextPeople.Items.Add(removeItem);
 				}
-				else if(role.Type == RoleType.SUPERVISOR)
+				else if(role.Type == RoleType.Supervisor)
 				{
 					//Selected user is a supervisor
 					ToolStripMenuItem item1003 = new ToolStripMenuItem("Change to Member");
 					item1003.Enabled = true;
 					item1003.Click += memberHandler ?? (memberHandler = delegate
 					                                     {
-					                                     	accessHandler.AssignUser(role.UserName, role.Project, RoleType.SUPERVISEE);
+					                                     	accessHandler.AssignUser(role.UserName, role.Project, RoleType.Member);
 					                                     	this.UpdateRoleTable();
 					                                     });
 					this.contextPeople.Items.Add(item1003);
@@ -793,7 +793,7 @@ namespace Client
 				                                           	foreach(DataGridViewRow row in this.dgvMembers.SelectedRows)
 				                                           	{
 				                                           		role = (RoleInfo)row.Cells["object"].Value;
-				                                           		if(role.Type != RoleType.CREATOR)
+				                                           		if(role.Type != RoleType.Creator)
 				                                           		{
 				                                           			accessHandler.UnassignUser(role.UserName, role.Project);
 				                                           		}
@@ -808,9 +808,9 @@ namespace Client
 				                                     	foreach(DataGridViewRow row in this.dgvMembers.SelectedRows)
 				                                     	{
 				                                     		role = (RoleInfo)row.Cells["object"].Value;
-				                                     		if(role.Type != RoleType.CREATOR)
+				                                     		if(role.Type != RoleType.Creator)
 				                                     		{
-				                                     			accessHandler.AssignUser(role.UserName, role.Project, RoleType.SUPERVISEE);
+				                                     			accessHandler.AssignUser(role.UserName, role.Project, RoleType.Member);
 				                                     		}
 				                                     	}
 				                                     	this.UpdateRoleTable();
@@ -825,9 +825,9 @@ namespace Client
 					foreach(DataGridViewRow row in this.dgvMembers.SelectedRows)
 					{
 						role = (RoleInfo)row.Cells["object"].Value;
-						if(role.Type != RoleType.CREATOR)
+						if(role.Type != RoleType.Creator)
 						{
-							accessHandler.AssignUser(role.UserName, role.Project, RoleType.SUPERVISOR);
+							accessHandler.AssignUser(role.UserName, role.Project, RoleType.Supervisor);
 						}
 					}
 					this.UpdateRoleTable();

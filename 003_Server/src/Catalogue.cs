@@ -57,11 +57,11 @@ namespace Server
         /// Deletes a project from the data and saves it to disk
         /// </summary>
         /// <param name="id">Project ID</param>
-        /// <returns>Returns OK, or InvalidReference</returns>
+        /// <returns>Returns OK, or Fail</returns>
         public Messages DeleteProject(int id)
         {
             if (!data.ProjectTable.ContainsKey(id))
-                return Messages.InvalidReference;
+                return Messages.Fail;
 
             // Removes tags assosiated with this project
             DataRow[] ret = data.Tags.Select("ID = '" + id.ToString() + "'");
@@ -89,17 +89,17 @@ namespace Server
         /// <param name="pi">The Information passed in</param>
         /// <param name="creator">The username of the creator</param>
         /// <param name="id">The id generated</param>
-        /// <returns>Returns InvalidReference or OK, depending on the success of the operation</returns>
+        /// <returns>Returns Fail or OK, depending on the success of the operation</returns>
         public Messages CreateProject(ProjectInfo pi, string creator, out int id)
         {
             id = -1;
             Person creatorPer = GetUser(creator);
             if (creatorPer == null)
-                return Messages.InvalidReference;
+                return Messages.Fail;
 
             id = UniquelyIdentifiable.NextID;
             Project p = new Project(id, pi.startDate, pi.endDate, pi.subject, pi.title, pi.department, pi.synopsis, pi.submitted);
-            p.AddPerson(creatorPer, RoleType.Owner);
+            p.AddPerson(creatorPer, RoleType.Creator);
 
             data.ProjectTable.Add(p.ID, p);
             database.SaveData(data);
@@ -110,11 +110,11 @@ namespace Server
         /// Updates the properties of a project with the values passed into a ProjectInfo
         /// </summary>
         /// <param name="info">The ProjectInfo with updated values</param>
-        /// <returns>InvalidReference or OK</returns>
+        /// <returns>Fail or OK</returns>
         public Messages UpdateProject(ProjectInfo info)
         {
             if (!data.ProjectTable.ContainsKey(info.id))
-                return Messages.InvalidReference;
+                return Messages.Fail;
 
             Project p = data.ProjectTable[info.id];
             p.IsSubmitted = info.submitted;
@@ -179,12 +179,12 @@ namespace Server
         /// </summary>
         /// <param name="info">The information of the Literature Entry</param>
         /// <param name="id">The unique ID generated</param>
-        /// <returns>InvalidReference or OK</returns>
+        /// <returns>Fail or OK</returns>
         public Messages CreateLiterature(LiteratureInfo info, out int id)
         {
             id = -1;
             if (!data.PersonTable.ContainsKey(info.creator))
-                return Messages.InvalidReference;
+                return Messages.Fail;
 
             id = UniquelyIdentifiable.NextID;
 
@@ -214,7 +214,7 @@ namespace Server
         public Messages DeleteLiterature(int id)
         {
             if (!data.LiteratureTable.ContainsKey(id))
-                return Messages.InvalidReference;
+                return Messages.Fail;
 
             // Removes tags assosiated with this Literature Entry
             DataRow[] ret = data.Tags.Select("ID = '" + id.ToString() + "'");
@@ -251,7 +251,7 @@ namespace Server
         public Messages UpdateLiterature(LiteratureInfo info)
         {
             if (!data.LiteratureTable.ContainsKey(info.id))
-                return Messages.InvalidReference;
+                return Messages.Fail;
 
             Literature l = data.LiteratureTable[info.id];
 
@@ -303,7 +303,7 @@ namespace Server
                     return Messages.OK;
                 }
                 else
-                    return Messages.InvalidReference;
+                    return Messages.Fail;
             }
 
             //Comments from comment Type
@@ -408,15 +408,15 @@ namespace Server
         /// Creates a review from a ReviewInfo object
         /// </summary>
         /// <param name="ri">The ReviewInfo containing the data</param>
-        /// <returns>Returns OK on success, InvalidReference on failure</returns>
+        /// <returns>Returns OK on success, Fail on failure</returns>
         public Messages CreateReview(ReviewInfo ri)
         {
             Reference r = GetReference(ri.project,ri.literature);
             if (r != null && r is Review)
-                return Messages.InvalidReference;
+                return Messages.Fail;
 
             if (!data.PersonTable.ContainsKey(ri.person))
-                return Messages.InvalidReference;
+                return Messages.Fail;
 
             List<Comment> comments = null;
 
@@ -449,11 +449,11 @@ namespace Server
         /// Updates the properties of a Review
         /// </summary>
         /// <param name="ri">The ReviewInfo to use for the new properties of the review</param>
-        /// <returns>InvalidReference or OK</returns>
+        /// <returns>Fail or OK</returns>
         public Messages UpdateReview(ReviewInfo ri)
         {
             Reference r = GetReference(ri.project, ri.literature);
-            if (r == null || !(r is Review)) return Messages.InvalidReference;
+            if (r == null || !(r is Review)) return Messages.Fail;
             Review rev = r as Review;
 
             rev.Date = ri.date;
@@ -469,13 +469,13 @@ namespace Server
         /// Creates a plain reference to a project and literature.
         /// </summary>
         /// <param name="ri">The ReferenceInfo containing the data</param>
-        /// <returns>OK or InvalidReference</returns>
+        /// <returns>OK or Fail</returns>
         public Messages CreateReference(ReferenceInfo ri)
         {
-            if (!data.ProjectTable.ContainsKey(ri.project) || !data.LiteratureTable.ContainsKey(ri.literature)) return Messages.InvalidReference;
+            if (!data.ProjectTable.ContainsKey(ri.project) || !data.LiteratureTable.ContainsKey(ri.literature)) return Messages.Fail;
 
             Reference r = GetReference(ri.project, ri.literature);
-            if (r != null) return Messages.InvalidReference;
+            if (r != null) return Messages.Fail;
 
             r = new Reference(data.ProjectTable[ri.project],
                               data.LiteratureTable[ri.literature],
@@ -493,11 +493,11 @@ namespace Server
         /// Updates the properties of a Reference
         /// </summary>
         /// <param name="ri">The ReferenceInfo to use for the new properties of the Reference</param>
-        /// <returns>InvalidReference or OK</returns>
+        /// <returns>Fail or OK</returns>
         public Messages UpdateReference(ReferenceInfo ri)
         {
             Reference r = GetReference(ri.project, ri.literature);
-            if (r == null) return Messages.InvalidReference;
+            if (r == null) return Messages.Fail;
 
             r.Date = ri.date;
             r.Status = ri.status;
@@ -529,7 +529,7 @@ namespace Server
         public Messages DeleteReference(int project, int literature)
         {
             Reference r = GetReference(project, literature);
-            if (r == null) return Messages.InvalidReference;
+            if (r == null) return Messages.Fail;
             data.ProjectTable[project].References.Remove(r);
             data.LiteratureTable[literature].References.Remove(r);
             return Messages.OK;
@@ -576,13 +576,13 @@ namespace Server
         /// Creates a suggestion from a SuggestionInfo object
         /// </summary>
         /// <param name="si">The SuggestionInfo containing the data</param>
-        /// <returns>Returns OK on success, InvalidReference on failure</returns>
+        /// <returns>Returns OK on success, Fail on failure</returns>
         public Messages CreateSuggestion(SuggestionInfo si)
         {
             Reference r = GetReference(si.project, si.literature);
-            if (r != null && r is Suggestion) return Messages.InvalidReference;
+            if (r != null && r is Suggestion) return Messages.Fail;
 
-            if (!data.PersonTable.ContainsKey(si.person)) return Messages.InvalidReference;
+            if (!data.PersonTable.ContainsKey(si.person)) return Messages.Fail;
 
             List<Comment> comments = null;
 
@@ -613,12 +613,12 @@ namespace Server
         /// Updates the properties of a Suggestion
         /// </summary>
         /// <param name="si">The SuggestionInfo to use for the new properties of the suggestion</param>
-        /// <returns>InvalidReference or OK</returns>
+        /// <returns>Fail or OK</returns>
         public Messages UpdateSuggestion(SuggestionInfo si)
         {
             Reference r = GetReference(si.project, si.literature);
             if (r == null || !(r is Suggestion))
-                return Messages.InvalidReference;
+                return Messages.Fail;
 
             Suggestion s = r as Suggestion;
             s.Date = si.date;
@@ -1038,11 +1038,11 @@ namespace Server
         /// <param name="tag">The tag</param>
         /// <param name="id">The ID of the item to tag</param>
         /// <param name="username">The username adding the tag</param>
-        /// <returns>Returns InvalidReference if the item does not exist, or has already been tagged</returns>
+        /// <returns>Returns Fail if the item does not exist, or has already been tagged</returns>
         public Messages AddTag(string tag, int id, string username)
         {
             if (!data.LiteratureTable.ContainsKey(id) && !data.ProjectTable.ContainsKey(id))
-                return Messages.InvalidReference;
+                return Messages.Fail;
 
             DataRow[] result = data.Tags.Select("Tag = '" + tag.Replace("'", "''") + "' AND UserName = '" + username.Replace("'", "''") + "' AND ID = '" + id.ToString() + "'");
             if (result.Length == 0)
@@ -1054,7 +1054,7 @@ namespace Server
                 return Messages.OK;
             }
 
-            return Messages.InvalidReference;
+            return Messages.Fail;
         }
 
         /// <summary>
@@ -1063,11 +1063,11 @@ namespace Server
         /// <param name="tag">The tag</param>
         /// <param name="id">The ID of the item</param>
         /// <param name="username">The username which added the tag</param>
-        /// <returns>Returns InvalidReference if the tag does not exist</returns>
+        /// <returns>Returns Fail if the tag does not exist</returns>
         public Messages RemoveTag(string tag, int id, string username)
         {
             if (!data.LiteratureTable.ContainsKey(id) && !data.ProjectTable.ContainsKey(id))
-                return Messages.InvalidReference;
+                return Messages.Fail;
 
             DataRow[] result = data.Tags.Select("Tag = '" + tag.Replace("'", "''") + "' AND UserName = '" + username.Replace("'", "''") + "' AND ID = '" + id.ToString() + "'");
             if (result.Length == 1)
@@ -1079,7 +1079,7 @@ namespace Server
                 return Messages.OK;
             }
             else
-                return Messages.InvalidReference;
+                return Messages.Fail;
         }
 
         private int CalcUniqueTags()
@@ -1112,11 +1112,11 @@ namespace Server
         /// <param name="name">The user's name</param>
         /// <param name="department">The user's department</param>
         /// <param name="email">The user's email</param>
-        /// <returns>Returns OK on success, UsernameAlreadyExists if the username is taken</returns>
+        /// <returns>Returns OK on success, UserExists if the username is taken</returns>
         public Messages RegisterUser(string user, string password, string name, string department, string email)
         {
             Person p = GetUser(user);
-            if (p != null) return Messages.UsernameAlreadyExists;
+            if (p != null) return Messages.UserExists;
 
             p = new Person(user, password, name, department, email);
             data.PersonTable.Add(p.UserName, p);
@@ -1154,11 +1154,11 @@ namespace Server
         /// Updates the user's data using the specified update object
         /// </summary>
         /// <param name="pi">The PersonInfo containing the updated data</param>
-        /// <returns>Returns InvalidReference when the user is not found, otherwise OK</returns>
+        /// <returns>Returns Fail when the user is not found, otherwise OK</returns>
         public Messages UpdatePerson(PersonInfo pi)
         {
             if (!data.PersonTable.ContainsKey(pi.username))
-                return Messages.InvalidReference;
+                return Messages.Fail;
 
             Person p = data.PersonTable[pi.username];
             p.Department = pi.department;
@@ -1194,11 +1194,11 @@ namespace Server
         /// <param name="username">The username of the person</param>
         /// <param name="project">The project id</param>
         /// <param name="role">The role to assign</param>
-        /// <returns>InvalidReference or Ok</returns>
+        /// <returns>Fail or Ok</returns>
         public Messages AssignUser(string username, int project, RoleType role)
         {
             if (!data.PersonTable.ContainsKey(username) || !data.ProjectTable.ContainsKey(project))
-                return Messages.InvalidReference;
+                return Messages.Fail;
 
             data.ProjectTable[project].AddPerson(data.PersonTable[username], role);
             return Messages.OK;
@@ -1209,15 +1209,15 @@ namespace Server
         /// </summary>
         /// <param name="username">The username of the person</param>
         /// <param name="project">The project id</param>
-        /// <returns>InvalidReference or OK</returns>
+        /// <returns>Fail or OK</returns>
         /// <remarks>Cannot unassign the owner</remarks>
         public Messages UnassignUser(string username, int project)
         {
             if (!data.PersonTable.ContainsKey(username) || !data.ProjectTable.ContainsKey(project))
-                return Messages.InvalidReference;
+                return Messages.Fail;
 
             Role r = data.ProjectTable[project].GetPerson(username);
-            if (r != null && r.Type != RoleType.Owner)
+            if (r != null && r.Type != RoleType.Creator)
                 data.ProjectTable[project].Roles.Remove(r);
             return Messages.OK;
         }

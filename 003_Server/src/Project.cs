@@ -103,7 +103,7 @@ namespace Server
         {
             Role r = GetPerson(person.UserName);
             if (r == null) roles.Add(new Role(person, role, this));
-            else if(r.Type != RoleType.owner)
+            else if(r.Type != RoleType.Creator)
                 r.Type = role;
         }
 

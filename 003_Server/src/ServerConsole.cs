@@ -54,7 +54,7 @@ namespace Server
         /// </summary>
         private void ListAllUsers()
         {
-            Shared.ISearchable[] people = catalogue.ListItems(Shared.ResultType.People);
+            Shared.ISearchable[] people = catalogue.ListItems(Shared.ResultType.Person);
             List<Shared.PersonInfo> foundPeople = new List<Shared.PersonInfo>();
 
             for (int i = 0; i < people.Length; i++)

@@ -31,7 +31,21 @@ namespace Server
                 cr = new MyWin32.HandlerRoutine(Client_Event);
 
             // Sets the new CtrlHandler // When the program closes.
-            MyWin32.SetConsoleCtrlHandler(cr, true);
+            try
+            {
+                MyWin32.SetConsoleCtrlHandler(cr, true);
+            }
+            catch (DllNotFoundException)
+            {
+                // Without Kernel32 (Mono on Linux) Ctrl+C comes as CancelKeyPress instead. Mono's
+                // Environment.Exit hangs while a remoting channel still listens, so they close first.
+                Console.CancelKeyPress += delegate
+                {
+                    foreach (IChannel channel in ChannelServices.RegisteredChannels)
+                        ChannelServices.UnregisterChannel(channel);
+                    Client_Event(MyWin32.CtrlTypes.CTRL_C_EVENT);
+                };
+            }
 
 		        catalogue = new Catalogue(data);
 		        ServerConsole console = new ServerConsole(catalogue);

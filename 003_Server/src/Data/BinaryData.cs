@@ -124,7 +124,7 @@ namespace Server.Data
                     if (!people.ContainsKey(info.poster)) continue;
                     switch (info.type)
                     {
-                        case CommentType.referenceComment:
+                        case CommentType.Reference:
                             if (!projects.ContainsKey(info.project) || !literature.ContainsKey(info.parent)) continue;
                             // Only the first reference on the project with matching literature
                             // gets the comment; if none matches, the comment is dropped.
@@ -136,13 +136,13 @@ namespace Server.Data
                                     break;
                                 }
                             break;
-                        case CommentType.literatureComment:
+                        case CommentType.Literature:
                             if (!literature.ContainsKey(info.parent)) continue;
                             Comment comment1 = new Comment(info.id, people[info.poster], info.title, info.text, info.type, info.date);
                             literature[info.parent].Comments.Add(comment1);
                             comments.Add(comment1.ID, comment1);
                             break;
-                        case CommentType.threadComment:
+                        case CommentType.Comment:
                             // A reply is kept only when its parent was read earlier in the file;
                             // SaveData writes parents before their replies to satisfy this.
                             if (comments.ContainsKey(info.parent))
@@ -179,7 +179,7 @@ namespace Server.Data
         /// </summary>
         void SerializeComment(Comment c, Comment parent, BinaryFormatter bf, Stream stream)
         {
-            bf.Serialize(stream, new CommentInfo(c.ID, parent.ID, -1, c.Poster.UserName, c.Title, c.Text, c.Date, CommentType.threadComment));
+            bf.Serialize(stream, new CommentInfo(c.ID, parent.ID, -1, c.Poster.UserName, c.Title, c.Text, c.Date, CommentType.Comment));
             foreach (Comment comment in c.Comments)
                 SerializeComment(comment, c, bf, stream);
         }
@@ -214,7 +214,7 @@ namespace Server.Data
                             {
                                 // Literature ID and project ID together let LoadData find the
                                 // reference this comment belongs to.
-                                bf.Serialize(comments, new CommentInfo(comment.ID, reference.Literature.ID, project.ID, comment.Poster.UserName, comment.Title, comment.Text, comment.Date, CommentType.referenceComment));
+                                bf.Serialize(comments, new CommentInfo(comment.ID, reference.Literature.ID, project.ID, comment.Poster.UserName, comment.Title, comment.Text, comment.Date, CommentType.Reference));
                                 foreach(Comment thread in comment.Comments)
                                     SerializeComment(thread, comment, bf, comments);
                             }
@@ -240,7 +240,7 @@ namespace Server.Data
                         bf.Serialize(literature, lit.Info);
                         foreach (Comment comment in lit.Comments)
                         {
-                            bf.Serialize(comments, new CommentInfo(comment.ID, lit.ID, -1, comment.Poster.UserName, comment.Title, comment.Text, comment.Date, CommentType.literatureComment));
+                            bf.Serialize(comments, new CommentInfo(comment.ID, lit.ID, -1, comment.Poster.UserName, comment.Title, comment.Text, comment.Date, CommentType.Literature));
                             foreach (Comment thread in comment.Comments)
                                 SerializeComment(thread, comment, bf, comments);
                         }

@@ -1,4 +1,3 @@
-using Server.Service;
 using Shared;
 
 

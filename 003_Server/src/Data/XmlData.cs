@@ -11,9 +11,9 @@ namespace Server.Data
     {
         private XmlWriterSettings writerSettings;
         private DataContainer data;
-        private Dictionary<int, Shared.Comment> LoadComments()
+        private Dictionary<int, Comment> LoadComments()
         {
-            Dictionary<int, Shared.Comment> data = new Dictionary<int, Shared.Comment>();
+            Dictionary<int, Comment> data = new Dictionary<int, Comment>();
             return data;
         }
         public XmlData()
@@ -25,7 +25,7 @@ namespace Server.Data
 
         public DataContainer LoadData()
         {
-            Dictionary<string, Shared.Person> persons = LoadPersons();
+            Dictionary<string, Person> persons = LoadPersons();
             data = (new DataContainer(LoadProjects(), LoadLiterature(persons), LoadComments(), persons, DataContainer.CreateEmptyTagTable()));
             LoadTags();
             LoadRoles();
@@ -126,9 +126,9 @@ namespace Server.Data
 
             return projects;
         }
-        private Dictionary<int, Shared.Literature> LoadLiterature(Dictionary<string, Shared.Person> persons)
+        private Dictionary<int, Literature> LoadLiterature(Dictionary<string, Person> persons)
         {
-           Dictionary<int, Shared.Literature> data = new Dictionary<int, Shared.Literature>();
+           Dictionary<int, Literature> data = new Dictionary<int, Literature>();
             string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + System.IO.Path.DirectorySeparatorChar + "Literature.XML";
 
             if (!System.IO.File.Exists(path))
@@ -144,7 +144,7 @@ namespace Server.Data
                 string summary = "";
                 Shared.LiteratureType type = default(Shared.LiteratureType);
                 DateTime eDate = DateTime.Now;
-                Shared.Literature currentLiterature = null;
+                Literature currentLiterature = null;
                 while (reader.Read())
                 {
                     reader.MoveToContent();
@@ -217,9 +217,9 @@ namespace Server.Data
             return data;
         }
 
-        private Dictionary<string, Shared.Person> LoadPersons()
+        private Dictionary<string, Person> LoadPersons()
             {
-           Dictionary<string, Shared.Person> data = new Dictionary<string, Shared.Person>();
+           Dictionary<string, Person> data = new Dictionary<string, Person>();
             string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + System.IO.Path.DirectorySeparatorChar + "Persons.XML";
 
             if (!System.IO.File.Exists(path))
@@ -228,7 +228,7 @@ namespace Server.Data
             }
             using (XmlTextReader reader = new System.Xml.XmlTextReader(path))
             {
-                Shared.Person currentPerson = null;
+                Person currentPerson = null;
                 while (reader.Read())
                 {
                     reader.MoveToContent();
@@ -295,8 +295,8 @@ namespace Server.Data
             }
             using (XmlTextReader reader = new System.Xml.XmlTextReader(path))
             {
-                Shared.Person person = null;
-                Shared.Project prj = null;
+                Person person = null;
+                Project prj = null;
                 Shared.RoleType type = default(Shared.RoleType);
                 bool b=false;
                 while (reader.Read())
@@ -376,8 +376,8 @@ namespace Server.Data
             }
             using (XmlTextReader reader = new System.Xml.XmlTextReader(path))
             {
-                Shared.Person person = null;
-                Shared.Project prj = null;
+                Person person = null;
+                Project prj = null;
                 Shared.RoleType type = default(Shared.RoleType);
                 bool b=false;
                 while (reader.Read())
@@ -484,7 +484,7 @@ namespace Server.Data
                                     writerS.WriteElementString("Used", re.Used.ToString());
                                     writerS.WriteElementString("Status", re.Status);
 
-                                    if (re as Shared.Review != null)
+                                    if (re as Review != null)
                                     {
                                         Review r = (Review)re;
                                         writerS.WriteElementString("Title", r.Title);
@@ -493,7 +493,7 @@ namespace Server.Data
                                         writerS.WriteElementString("Member", r.Person.UserName);
                                         writerS.WriteElementString("Title", r.Title);
                                     }
-                                    if (re as Shared.Suggestion != null)
+                                    if (re as Suggestion != null)
                                     {
                                         Suggestion r = (Suggestion)re;
        
@@ -530,7 +530,7 @@ namespace Server.Data
             }
 
         }
-        private void SaveLiterature(Shared.DataContainer data)
+        private void SaveLiterature(DataContainer data)
         {
             List<Literature> l = new List<Literature>();
             foreach (Literature p in data.LiteratureTable.Values)
@@ -560,7 +560,7 @@ namespace Server.Data
                 writer.Flush();
             }
         }
-        private void SavePersons(Shared.DataContainer data)
+        private void SavePersons(DataContainer data)
         {
             List<Person> l = new List<Person>();
             foreach(Person p in data.PersonTable.Values){

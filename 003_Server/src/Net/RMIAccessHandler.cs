@@ -54,7 +54,7 @@ namespace Server.Net
 		public Messages CreateProject(ProjectInfo pi, out int id)
 		{
 			id = -1;
-			if (user == null) return Messages.Denied;
+			if (user == null) return Messages.OperationNotAllowed;
 
 			// pi.creator is only set at the server
 			// so it cannot be spoofed from a client.
@@ -64,15 +64,15 @@ namespace Server.Net
 
 		public Messages UpdateProject(ProjectInfo info)
 		{
-			if (user == null) return Messages.Denied;
+			if (user == null) return Messages.OperationNotAllowed;
 
 			Project project = catalogue.GetProject(info.id);
-			if (project == null) return Messages.NotFound;
+			if (project == null) return Messages.Fail;
 
 			Role role = project.GetPerson(user.UserName);
 			
 			if(role == null)
-				return Messages.Denied;
+				return Messages.OperationNotAllowed;
 			
 			return catalogue.UpdateProject(info);
 		}
@@ -85,24 +85,24 @@ namespace Server.Net
 		/// <returns></returns>
 		public Messages DeleteProject(int id)
 		{
-			if (user == null) return Messages.Denied;
+			if (user == null) return Messages.OperationNotAllowed;
 
 			if (user.Moderator)
 				return catalogue.DeleteProject(id);
 
 
 			Project p = catalogue.GetProject(id); //finds project
-			if (p == null) return Messages.NotFound;
+			if (p == null) return Messages.Fail;
 			Role r = p.GetPerson(user.UserName); //finds user in list of roll
 
 		    //if user exists, user is the the correct one and user is admin
 			if ( r != null && r.Person == user &&
-				r.Type == RoleType.Administrator)
+				r.Type == RoleType.Creator)
 			{
 				 return catalogue.DeleteProject(id);
 			}
 			
-			return Messages.Denied;
+			return Messages.OperationNotAllowed;
 		}
 
 		public ProjectInfo[] GetUsersProjects(string username)
@@ -127,7 +127,7 @@ namespace Server.Net
 		public Messages CreateLiterature(out int id,LiteratureInfo info)
 		{
 			id = -1;
-			if (user == null) return Messages.Denied;
+			if (user == null) return Messages.OperationNotAllowed;
 
 			// This is not user suppliable, but set by the server!
 			info.creator = user.UserName;
@@ -137,13 +137,13 @@ namespace Server.Net
 
 		public Messages UpdateLiterature(LiteratureInfo info)
 		{
-			if (user == null) return Messages.Denied;
+			if (user == null) return Messages.OperationNotAllowed;
 
 			// Only allow the creator of the article to update it.
 			if(GetLiteratureInfo(info.id).creator == user.UserName)
 				return catalogue.UpdateLiterature(info);
 
-			return Messages.Denied;
+			return Messages.OperationNotAllowed;
 		}
 
 		/// <summary>
@@ -154,7 +154,7 @@ namespace Server.Net
 		/// <returns></returns>
 		public Messages DeleteLiterature(int id)
 		{
-			if (user == null) return Messages.Denied;
+			if (user == null) return Messages.OperationNotAllowed;
 
 			if(user.Moderator)
 				return catalogue.DeleteLiterature(id);
@@ -163,7 +163,7 @@ namespace Server.Net
 			if (catalogue.GetLiteratureInfo(id).creator == user.UserName)
 				return catalogue.DeleteLiterature(id);
 
-			return Messages.Denied;
+			return Messages.OperationNotAllowed;
 		}
 		#endregion
 		
@@ -183,39 +183,39 @@ namespace Server.Net
 
 		public Messages CreateReference(ReferenceInfo ri)
 		{
-			if (user == null) return Messages.Denied;
+			if (user == null) return Messages.OperationNotAllowed;
 
 			// The user cannot spoof his name, 
             // and has to be a reviewer or administator
 			Role tmpRole= catalogue.GetRole( ri.project,user.UserName);
-			if(tmpRole==null || tmpRole.Type == RoleType.Researcher)
-				return Messages.Denied;
+			if(tmpRole==null || tmpRole.Type == RoleType.Supervisor)
+				return Messages.OperationNotAllowed;
 
 			return catalogue.CreateReference(ri);
 		}
 
 		public Messages UpdateReference(ReferenceInfo ri)
 		{
-			if (user == null) return Messages.Denied;
+			if (user == null) return Messages.OperationNotAllowed;
 
 			// The user cannot spoof his name, 
             // and has to be a reviewer
 			Role tmpRole= catalogue.GetRole( ri.project,user.UserName);
-			if(tmpRole==null || tmpRole.Type==RoleType.Researcher)
-				return Messages.Denied;
+			if(tmpRole==null || tmpRole.Type==RoleType.Supervisor)
+				return Messages.OperationNotAllowed;
 
 			return catalogue.UpdateReference(ri);
 		}
 
 		public Messages DeleteReference(int project, int literature)
 		{
-			if (user == null) return Messages.Denied;
+			if (user == null) return Messages.OperationNotAllowed;
 			
 			// The user cannot spoof his name, 
             // and has to be a reviewer or administator
 			Role tmpRole = catalogue.GetRole( project,user.UserName);
-			if(tmpRole==null || tmpRole.Type==RoleType.Researcher)
-				return Messages.Denied;
+			if(tmpRole==null || tmpRole.Type==RoleType.Supervisor)
+				return Messages.OperationNotAllowed;
 
 			return catalogue.DeleteReference(project, literature);
 		}
@@ -269,24 +269,24 @@ namespace Server.Net
 
 		public Messages CreateSuggestion(SuggestionInfo si)
 		{
-			if (user == null) return Messages.Denied;
+			if (user == null) return Messages.OperationNotAllowed;
 			// The user cannot spoof his name, 
 			// and has to be a researcher to create a suggestion
 			Role tmpRole= catalogue.GetRole( si.project,user.UserName);
-			if(tmpRole==null || tmpRole.Type!=RoleType.Researcher)
-				return Messages.Denied;
+			if(tmpRole==null || tmpRole.Type!=RoleType.Supervisor)
+				return Messages.OperationNotAllowed;
 
 			return catalogue.CreateSuggestion(si);
 		}
 
 		public Messages UpdateSuggestion(SuggestionInfo si)
 		{
-			if (user == null) return Messages.Denied;
+			if (user == null) return Messages.OperationNotAllowed;
 			// The user cannot spoof his name, 
 			// and has to be in the project to update the suggestion
 			Role tmpRole = catalogue.GetRole( si.project,user.UserName);
 			if(tmpRole==null)
-				return Messages.Denied;
+				return Messages.OperationNotAllowed;
 
 			return catalogue.UpdateSuggestion(si);
 		}
@@ -309,26 +309,26 @@ namespace Server.Net
 
 		public Messages CreateReview(ReviewInfo ri)
 		{
-			if (user == null) return Messages.Denied;
+			if (user == null) return Messages.OperationNotAllowed;
 			// The server sets the reviewer.
 			ri.person = user.UserName;
 			// The user cannot spoof his name, 
             // and has to be reviewer to create a review
 			Role tmpRole= catalogue.GetRole( ri.project,user.UserName);
-			if(tmpRole==null || tmpRole.Type==RoleType.Researcher)
-				return Messages.Denied;
+			if(tmpRole==null || tmpRole.Type==RoleType.Supervisor)
+				return Messages.OperationNotAllowed;
 
 			return catalogue.CreateReview(ri);
 		}
 
 		public Messages UpdateReview(ReviewInfo ri)
 		{
-			if (user == null) return Messages.Denied;
+			if (user == null) return Messages.OperationNotAllowed;
 			// The user cannot spoof his name
             // and has to be reviewer to create a review
 			Role tmpRole= catalogue.GetRole( ri.project,user.UserName);
-			if(tmpRole==null || tmpRole.Type==RoleType.Researcher)
-				return Messages.Denied;
+			if(tmpRole==null || tmpRole.Type==RoleType.Supervisor)
+				return Messages.OperationNotAllowed;
 
 			return catalogue.UpdateReview(ri);
 		}
@@ -353,10 +353,10 @@ namespace Server.Net
 			if (user != null)
 			{
 				catalogue.AddTag(tag, id,user.UserName);
-				return Messages.Succeeded;
+				return Messages.OK;
 			}
 			else
-				return Messages.Denied;
+				return Messages.OperationNotAllowed;
 		}
 
 		public Messages RemoveTag(string tag, int id)
@@ -364,10 +364,10 @@ namespace Server.Net
 			if (user != null)
 			{
 				catalogue.RemoveTag(tag, id, user.UserName);
-				return Messages.Succeeded;
+				return Messages.OK;
 			}
 			else
-				return Messages.Denied;
+				return Messages.OperationNotAllowed;
 		}
 		
 		#endregion
@@ -389,23 +389,23 @@ namespace Server.Net
 		public Messages Login(string user, string password)
 		{
 			Person p = catalogue.GetUser(user);
-			if (p == null) return Messages.InvalidLogin;
+			if (p == null) return Messages.LoginFailed;
 			if (p.Password == password)
 			{
 				this.user = p;
-				return Messages.Succeeded;
+				return Messages.OK;
 			}
 			else
 			{
-				return Messages.InvalidLogin;
+				return Messages.LoginFailed;
 			}
 		}
 
 		public Messages UpdatePerson(PersonInfo pi)
 		{
-			if (user == null) return Messages.Denied;
+			if (user == null) return Messages.OperationNotAllowed;
 			// Users can only update their profile themselves.
-			if(pi.username != user.UserName) return Messages.Denied;
+			if(pi.username != user.UserName) return Messages.OperationNotAllowed;
 			return catalogue.UpdatePerson(pi);
 		}
 		#endregion
@@ -433,22 +433,22 @@ namespace Server.Net
 		public Messages AssignUser(string username, int project, RoleType role)
 		{
 			if(username==null)
-				return Messages.NotFound;
+				return Messages.Fail;
 
 			//disallow creation of admins
-			if(role==RoleType.Administrator)
-				return Messages.Denied;
+			if(role==RoleType.Creator)
+				return Messages.OperationNotAllowed;
 
 			Project p=catalogue.GetProject(project);
 			if(p==null)
-				return Messages.NotFound;
+				return Messages.Fail;
 
-			if (user == null) return Messages.Denied;
+			if (user == null) return Messages.OperationNotAllowed;
 
 			//Only admins are allowed to make new users.
 			Role tmpRole=p.GetPerson(user.UserName);
-			if(tmpRole==null || tmpRole.Type!=RoleType.Administrator)
-				return Messages.Denied;
+			if(tmpRole==null || tmpRole.Type!=RoleType.Creator)
+				return Messages.OperationNotAllowed;
 
 
 
@@ -466,27 +466,27 @@ namespace Server.Net
 		{
 			//validate input
 			if (username == null)
-				return Messages.NotFound;
+				return Messages.Fail;
 
 			Project P = catalogue.GetProject(project);
 			if (P == null)
-				return Messages.NotFound;
+				return Messages.Fail;
 			
-			if (user == null) return Messages.Denied;
+			if (user == null) return Messages.OperationNotAllowed;
 
 			//Only admins are allowed to make new users.
 			Role t = P.GetPerson(user.UserName);
-			if (t == null || t.Type != RoleType.Administrator)
-				return Messages.Denied;
+			if (t == null || t.Type != RoleType.Creator)
+				return Messages.OperationNotAllowed;
 
 			//remove the roll
 			Role r = P.GetPerson(username);
 			if (r == null)
-				return Messages.NotFound;
+				return Messages.Fail;
 			P.Roles.Remove(r);
 
 			//all fine
-			return Messages.Succeeded;
+			return Messages.OK;
 		}
 
 		#endregion
@@ -512,7 +512,7 @@ namespace Server.Net
 		public Messages CreateComment(CommentInfo ci, out int id)
 		{
 			id = -1;
-			if (user == null) return Messages.Denied;
+			if (user == null) return Messages.OperationNotAllowed;
 
 			return catalogue.CreateComment(ci, out id);
 		}

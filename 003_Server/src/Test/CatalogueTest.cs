@@ -16,7 +16,7 @@ namespace Server.Test
         Catalogue catalogue;
         /// <summary>
         /// The shared creator name is registered again every time CreateProjectTest or
-        /// CreateLiteratureTest runs. Later calls get RegisterFailedAlreadyExists, which these
+        /// CreateLiteratureTest runs. Later calls get UserExists, which these
         /// helpers ignore.
         /// </summary>
         string creator = "someGuy";
@@ -85,9 +85,9 @@ namespace Server.Test
             this.CreateProjectTest();
             // This assumes the three projects received consecutive ids. With three creations, id-1
             // and id-2 are the second and first projects.
-            Shared.ModelProject model2 = catalogue.GetProject(id-1);
+            Project model2 = catalogue.GetProject(id-1);
             Assert.AreEqual( model2.Title, title, "Get Specific Project Test 1");
-            Shared.ModelProject model1 = catalogue.GetProject(id-2);
+            Project model1 = catalogue.GetProject(id-2);
             Assert.AreEqual( model1.Title, title, "Get Specific Project Test 2");
         }
 
@@ -208,7 +208,7 @@ namespace Server.Test
 			// A second registration with the same login is rejected, and the first user's data
 			// stays in place (checked on the next line).
 			Shared.Messages msg = catalogue.RegisterUser("BigBoy", "testpassw", "Henning", "CS", "email");
-			Assert.AreEqual( msg, Shared.Messages.RegisterFailedAlreadyExists, "RegisterAndGetUserTest 2" );
+			Assert.AreEqual( msg, Shared.Messages.UserExists, "RegisterAndGetUserTest 2" );
 			Assert.AreEqual(catalogue.GetUser("BigBoy").Name, "Henning", "RegisterAndGetUserTest 3");
 		}
 
@@ -229,26 +229,26 @@ namespace Server.Test
             Shared.Messages msg = catalogue.AddTag("Usability", 234, "Berg");
 
             // Tests that tags cannot be added on an id that do not exist
-            Assert.AreEqual(Shared.Messages.NotFound, msg, "Add tag to non-existing id-test");
+            Assert.AreEqual(Shared.Messages.Fail, msg, "Add tag to non-existing id-test");
 
             // Make initial information for tests
             this.MakeData();
             // Id 0 exists after MakeData because the counter was reset in Init. A tag is keyed by
             // name, id and user together.
             msg = catalogue.AddTag("GUI", 0, "Bruno");
-            Assert.AreEqual(Shared.Messages.Successful, msg, "Add tag to existing id-test");
+            Assert.AreEqual(Shared.Messages.OK, msg, "Add tag to existing id-test");
             Assert.AreEqual(catalogue.GetTags("GUI", 0, "Bruno").Length, 1, "Add tag to existing id-test");
 
             // Add the same tag twice
             msg = catalogue.AddTag("GUI", 0, "Bruno");
-            // Adding an identical tag again is expected to report NotFound and to leave the count
+            // Adding an identical tag again is expected to report Fail and to leave the count
             // at 1, with no duplicate stored.
-            Assert.AreEqual(Shared.Messages.NotFound, msg, "Add the same tag once more-test");
+            Assert.AreEqual(Shared.Messages.Fail, msg, "Add the same tag once more-test");
             Assert.AreEqual(catalogue.GetTags("GUI", 0, "Bruno").Length, 1, "Add tag to existing id-test");
 
             // Remove
             msg = catalogue.RemoveTag("GUI", 0, "Bruno");
-            Assert.AreEqual(Shared.Messages.Successful, msg, "Remove tag-test");
+            Assert.AreEqual(Shared.Messages.OK, msg, "Remove tag-test");
             Assert.AreEqual(catalogue.GetTags("GUI", 0, "Bruno").Length, 0, "Add tag to existing id-test");
         }
 
@@ -497,7 +497,7 @@ namespace Server.Test
             catalogue.CreateLiterature(new Shared.LiteratureInfo(0, "mholm", "Real-Time Rendering", title, "Craig Larman", "A book about UML and DirectX, projects Martin Martin  Martin  Martin Martin", "The Internet", System.DateTime.Now, Shared.LiteratureType.Book), out id2);
 
 
-            List<Shared.SearchResult> list = catalogue.Search("Humanist", Shared.ResultType.AllResults);
+            List<Shared.SearchResult> list = catalogue.Search("Humanist", Shared.ResultType.All);
             foreach (Shared.SearchResult res in list)
                 Console.WriteLine(res.Item.Title + " (" + res.Relevance + ") - " +res.Item.Title + ": " + res.Item.Description);
            
@@ -505,7 +505,7 @@ namespace Server.Test
             // whose text contains the search words will change them.
             Assert.AreEqual(list.Count, 2, "Humanist Test");
 
-            list = catalogue.Search("Computer", Shared.ResultType.AllResults);
+            list = catalogue.Search("Computer", Shared.ResultType.All);
             foreach (Shared.SearchResult res in list)
                 Console.WriteLine(res.Item.Title + " (" + res.Relevance + ") - " + res.Item.Title + ": " + res.Item.Description);
 
@@ -514,7 +514,7 @@ namespace Server.Test
             Console.WriteLine();
             // Restricting the result type to Projects while searching for a user's full name is
             // expected to find that user's two projects.
-            list = catalogue.Search("Martin Holm", Shared.ResultType.Projects);
+            list = catalogue.Search("Martin Holm", Shared.ResultType.Project);
             foreach (Shared.SearchResult res in list)
                 Console.WriteLine(res.Item.Title + " (" + res.Relevance + ") - " + res.Item.Title + ": " + res.Item.Description);
             Assert.AreEqual(list.Count, 2, "Search Project using users Test");

@@ -4,7 +4,6 @@ using NUnit;
 using NUnit.Framework;
 using Server.Data;
 using System.Data;
-using Server.Service;
 using Shared;
 
 namespace Server.Test
@@ -66,7 +65,7 @@ namespace Server.Test
                 int id = UniquelyIdentifiable.NextID;
                 Literature l = new Literature(id, 
                     data.PersonTable["user" + 5], "Literature " + id, "Author " + id, "Summary " + id, "Source " + id,
-                    "ISBN " + id, DateTime.Now, LiteratureType.None);
+                    "ISBN " + id, DateTime.Now, LiteratureType.Misc);
                 l.ISBN = "ISBN " + id;
                 data.LiteratureTable.Add(l.ID, l);
                 CreateShitloadOfComments(commentLevel, commentCount, data, l.Comments, allComments, CommentType.Literature);
@@ -82,7 +81,7 @@ namespace Server.Test
 
                 foreach (Person per in data.PersonTable.Values)
                 {
-                    p.AddPerson(per, RoleType.Invited);
+                    p.AddPerson(per, RoleType.Member);
                 }
 
                 // Roles follow insertion order: index 0 becomes Supervisor and indices 1 to
@@ -90,7 +89,7 @@ namespace Server.Test
                 p.Roles[0].Type = RoleType.Supervisor;
                 for (int j = 1; j < peopleCount / 2; j++)
                 {
-                    p.Roles[j].Type = RoleType.Contributor;                
+                    p.Roles[j].Type = RoleType.Member;                
                 }
 
                 // Literature is split into thirds for references, suggestions and reviews; with 10

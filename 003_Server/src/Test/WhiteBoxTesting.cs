@@ -58,17 +58,17 @@ namespace Server.Test
         [Test]
         public void IndependentPathTest5()
         {
-            List<SearchResult> srs = catalogue.Search("notme", ResultType.People);
+            List<SearchResult> srs = catalogue.Search("notme", ResultType.Person);
             Assert.AreEqual(0, srs.Count, "Results count");
         }
 
         [Test]
         public void IndependentPathTest6()
         {
-            List<SearchResult> srs = catalogue.Search("name", ResultType.People);
+            List<SearchResult> srs = catalogue.Search("name", ResultType.Person);
             Assert.AreEqual(1, srs.Count, "Results count 1");
 
-            srs = catalogue.Search("username", ResultType.People);
+            srs = catalogue.Search("username", ResultType.Person);
             Assert.AreEqual(1, srs.Count, "Results count 2");
 
             PersonInfo item = (PersonInfo)srs[0].Item;
