@@ -2,6 +2,8 @@ using System;
 
 namespace CommentControls
 {
+    public delegate void CommentControlEventHandler(object sender, CommentControlEventArgs e);
+
     public class CommentControlEventArgs : EventArgs
     {
         /// <summary>

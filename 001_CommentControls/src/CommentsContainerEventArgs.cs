@@ -2,6 +2,8 @@ using System;
 
 namespace CommentControls
 {
+    public delegate void CommentsContainerEventHandler(object sender, CommentsContainerEventArgs e);
+
     public class CommentsContainerEventArgs : EventArgs
     {
         /// <summary>
