@@ -32,6 +32,9 @@ namespace CommentControls
         public CommentControl()
         {
             InitializeComponent();
+            // Docking lays out the front control last, so the text fills only what the header and
+            // the links leave instead of running under the header.
+            txtComment.BringToFront();
         }
 
         /// <summary>
