@@ -30,8 +30,8 @@ namespace Client
         }
 
         /// <summary>
-        /// Only BibTeX produces output; every other type returns an empty string, clears Extension
-        /// and passes a message back through filename instead of a file name.
+        /// Each BibliographyType has its exporter; an unknown type returns an empty string and
+        /// clears Extension and filename.
         /// </summary>
         public string getBibliography(BibliographyType bibType, out string filename)
         {
@@ -42,21 +42,16 @@ namespace Client
                     exporter = new ExporterBibTeX();
                     break;
                 case BibliographyType.EndNote:
-                    extension = string.Empty;
-                    filename = "Sorry, not supported yet";
-                    return string.Empty;
+                    exporter = new ExporterEndNote();
+                    break;
                 case BibliographyType.RTF:
-                    extension = string.Empty;
-                    filename = "Sorry, not supported yet";
-                    return string.Empty;
+                    exporter = new ExporterRTF();
+                    break;
                 case BibliographyType.XHTML:
-                    extension = string.Empty;
-                    filename = "Sorry, not supported yet";
-                    return string.Empty;
+                    exporter = new ExporterXHTML();
+                    break;
                 default:
                     extension = string.Empty;
-                    // An unknown type gives an empty filename, unlike the named unsupported
-                    // formats, which give the message.
                     filename = string.Empty;
                     return string.Empty;
             }
@@ -70,7 +65,7 @@ namespace Client
             }
             str += exporter.End();
             extension = exporter.FileExtension;
-            // A null ProjectTitle leaves a bare ".bib" as the name.
+            // A null ProjectTitle leaves a bare "." and the extension as the name.
             filename = projectTitle + "." + exporter.FileExtension;
             return str;
         }

@@ -4,8 +4,8 @@ using Shared;
 namespace Client
 {
     /// <summary>
-    /// RTF exporter with only its "rtf" extension filled in; every content method throws, and
-    /// BibliographyExporter never creates it.
+    /// Writes an RTF document with one paragraph per reference: author, title in italics, source,
+    /// year and ISBN.
     /// </summary>
     public class ExporterRTF : BibExporter
     {
@@ -19,17 +19,49 @@ namespace Client
 
         public string Begin()
         {
-            throw new Exception("The method or operation is not implemented.");
+            return "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Times New Roman;}}" + Environment.NewLine;
         }
 
         public string GetItem(LiteratureInfo lit)
         {
-            throw new Exception("The method or operation is not implemented.");
+            string str = "{\\pard ";
+            if (!string.IsNullOrEmpty(lit.author))
+                str += Escape(lit.author) + ". ";
+            str += "{\\i " + Escape(lit.title) + "}. ";
+            if (!string.IsNullOrEmpty(lit.source))
+                str += Escape(lit.source) + ", ";
+            str += lit.date.Year + ".";
+            if (!string.IsNullOrEmpty(lit.isbn))
+                str += " ISBN " + Escape(lit.isbn) + ".";
+            return str + "\\par}" + Environment.NewLine;
         }
 
         public string End()
         {
-            throw new Exception("The method or operation is not implemented.");
+            return "}" + Environment.NewLine;
+        }
+
+        /// <summary>
+        /// Backslashes and braces are RTF's own markup, so they get a backslash; characters beyond
+        /// ASCII are written as \u with their code and a ? for readers without Unicode.
+        /// </summary>
+        static string Escape(string value)
+        {
+            string str = "";
+            foreach (char c in value ?? "")
+            {
+                if (c == '\\' || c == '{' || c == '}')
+                    str += "\\" + c;
+                else if (c == '\n')
+                    str += "\\line ";
+                else if (c == '\r')
+                    continue;
+                else if (c > 127)
+                    str += "\\u" + (short)c + "?";
+                else
+                    str += c;
+            }
+            return str;
         }
     }
 }

@@ -1,11 +1,12 @@
 using System;
+using System.Security;
 using Shared;
 
 namespace Client
 {
     /// <summary>
-    /// XHTML exporter with only its "xhtml" extension filled in; every content method throws, and
-    /// BibliographyExporter never creates it.
+    /// Writes an XHTML document with one list item per reference: author, title in emphasis,
+    /// source, year and ISBN, with the text escaped for XML.
     /// </summary>
     public class ExporterXHTML : BibExporter
     {
@@ -19,17 +20,34 @@ namespace Client
 
         public string Begin()
         {
-            throw new Exception("The method or operation is not implemented.");
+            return "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + Environment.NewLine
+                + "<html xmlns=\"http://www.w3.org/1999/xhtml\">" + Environment.NewLine
+                + "<head><title>Bibliography</title></head>" + Environment.NewLine
+                + "<body>" + Environment.NewLine + "<ul>" + Environment.NewLine;
         }
 
         public string GetItem(LiteratureInfo lit)
         {
-            throw new Exception("The method or operation is not implemented.");
+            string str = "<li>";
+            if (!string.IsNullOrEmpty(lit.author))
+                str += Escape(lit.author) + ". ";
+            str += "<em>" + Escape(lit.title) + "</em>. ";
+            if (!string.IsNullOrEmpty(lit.source))
+                str += Escape(lit.source) + ", ";
+            str += lit.date.Year + ".";
+            if (!string.IsNullOrEmpty(lit.isbn))
+                str += " ISBN " + Escape(lit.isbn) + ".";
+            return str + "</li>" + Environment.NewLine;
         }
 
         public string End()
         {
-            throw new Exception("The method or operation is not implemented.");
+            return "</ul>" + Environment.NewLine + "</body>" + Environment.NewLine + "</html>" + Environment.NewLine;
+        }
+
+        static string Escape(string value)
+        {
+            return SecurityElement.Escape(value ?? "");
         }
     }
 }
