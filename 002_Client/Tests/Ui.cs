@@ -30,6 +30,31 @@ namespace Client.Tests
             control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { e.GetType() }, null).Invoke(control, new object[] { e });
         }
 
+        /// <summary>
+        /// A component that a window keeps in a field of its own, such as a context menu.
+        /// </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>
+        /// One column of every row a grid shows.
+        /// </summary>
+        public static List<object> Column(DataGridView grid, string column)
+        {
+            List<object> values = new List<object>();
+            foreach (DataGridViewRow row in grid.Rows)
+                values.Add(((System.Data.DataRowView)row.DataBoundItem).Row[column]);
+            return values;
+        }
+
+        public static void SelectRow(DataGridView grid, string column, object value)
+        {
+            grid.ClearSelection();
+            grid.Rows[Column(grid, column).IndexOf(value)].Selected = true;
+        }
+
         public static void Click(Control parent, string button)
         {
             Find<Button>(parent, button).PerformClick();
