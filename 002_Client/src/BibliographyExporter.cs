@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Shared;
 
@@ -27,6 +28,25 @@ namespace Client
         public BibliographyExporter(List<LiteratureInfo> literature)
         {
             this.literature = literature;
+        }
+
+        /// <summary>
+        /// One reference as running text, "Author. Title. Source, Year. ISBN isbn.", for the
+        /// document formats: escape makes each value safe for the format, and the title goes
+        /// between titleStart and titleEnd. Empty author, source and ISBN are left out.
+        /// </summary>
+        internal static string Citation(LiteratureInfo lit, Converter<string, string> escape, string titleStart, string titleEnd)
+        {
+            string str = "";
+            if (!string.IsNullOrEmpty(lit.author))
+                str += escape(lit.author) + ". ";
+            str += titleStart + escape(lit.title) + titleEnd + ". ";
+            if (!string.IsNullOrEmpty(lit.source))
+                str += escape(lit.source) + ", ";
+            str += lit.date.Year + ".";
+            if (!string.IsNullOrEmpty(lit.isbn))
+                str += " ISBN " + escape(lit.isbn) + ".";
+            return str;
         }
 
         /// <summary>

@@ -24,16 +24,7 @@ namespace Client
 
         public string GetItem(LiteratureInfo lit)
         {
-            string str = "{\\pard ";
-            if (!string.IsNullOrEmpty(lit.author))
-                str += Escape(lit.author) + ". ";
-            str += "{\\i " + Escape(lit.title) + "}. ";
-            if (!string.IsNullOrEmpty(lit.source))
-                str += Escape(lit.source) + ", ";
-            str += lit.date.Year + ".";
-            if (!string.IsNullOrEmpty(lit.isbn))
-                str += " ISBN " + Escape(lit.isbn) + ".";
-            return str + "\\par}" + Environment.NewLine;
+            return "{\\pard " + BibliographyExporter.Citation(lit, Escape, "{\\i ", "}") + "\\par}" + Environment.NewLine;
         }
 
         public string End()

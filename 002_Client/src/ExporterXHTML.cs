@@ -28,16 +28,7 @@ namespace Client
 
         public string GetItem(LiteratureInfo lit)
         {
-            string str = "<li>";
-            if (!string.IsNullOrEmpty(lit.author))
-                str += Escape(lit.author) + ". ";
-            str += "<em>" + Escape(lit.title) + "</em>. ";
-            if (!string.IsNullOrEmpty(lit.source))
-                str += Escape(lit.source) + ", ";
-            str += lit.date.Year + ".";
-            if (!string.IsNullOrEmpty(lit.isbn))
-                str += " ISBN " + Escape(lit.isbn) + ".";
-            return str + "</li>" + Environment.NewLine;
+            return "<li>" + BibliographyExporter.Citation(lit, Escape, "<em>", "</em>") + "</li>" + Environment.NewLine;
         }
 
         public string End()
