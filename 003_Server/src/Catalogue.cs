@@ -70,6 +70,7 @@ namespace Server
                 foreach (DataRow dr in ret)
                     data.Tags.Rows.Remove(dr);
                 data.Tags.AcceptChanges();
+                UniqueTagCount = -1;
             }
 
             //Removing project.
@@ -223,7 +224,13 @@ namespace Server
                 foreach (DataRow dr in ret)
                     data.Tags.Rows.Remove(dr);
                 data.Tags.AcceptChanges();
+                UniqueTagCount = -1;
             }
+
+            List<Reference> temp = new List<Reference>();
+            temp.AddRange(data.LiteratureTable[id].References);
+            foreach (Reference r in temp)
+                DeleteReference(r.Project.ID, r.Literature.ID);
 
             data.LiteratureTable.Remove(id);
             database.SaveData(data);
@@ -273,11 +280,16 @@ namespace Server
         public Messages CreateComment(CommentInfo ci, out int id)
         {
             id = -1;
+            if (!data.PersonTable.ContainsKey(ci.poster))
+                return Messages.Fail;
+
             // Comments from litrature
             if (ci.type == CommentType.Literature)
             {
                 //Literature has comments from Person(identified by username)
                 //Title and Text are the comment contents.
+                if (!data.LiteratureTable.ContainsKey(ci.parent))
+                    return Messages.Fail;
 
                 id = ci.id = UniquelyIdentifiable.NextID;
 
@@ -310,6 +322,8 @@ namespace Server
             if (ci.type == CommentType.Comment)
             {
                 //Previous comment has been commented from new comment.
+                if (!data.CommentTable.ContainsKey(ci.parent))
+                    return Messages.Fail;
 
                 id = ci.id = UniquelyIdentifiable.NextID;
 
@@ -351,6 +365,8 @@ namespace Server
             List<CommentInfo> infos = new List<CommentInfo>();
 
             Reference r = GetReference(projectID, literatureID);
+            if (r == null)
+                return infos.ToArray();
             GetAllComments(r.Comments, infos, literatureID, projectID);
 
             return infos.ToArray();
@@ -411,6 +427,8 @@ namespace Server
         /// <returns>Returns OK on success, Fail on failure</returns>
         public Messages CreateReview(ReviewInfo ri)
         {
+            if (!data.ProjectTable.ContainsKey(ri.project) || !data.LiteratureTable.ContainsKey(ri.literature)) return Messages.Fail;
+
             Reference r = GetReference(ri.project,ri.literature);
             if (r != null && r is Review)
                 return Messages.Fail;
@@ -579,6 +597,8 @@ namespace Server
         /// <returns>Returns OK on success, Fail on failure</returns>
         public Messages CreateSuggestion(SuggestionInfo si)
         {
+            if (!data.ProjectTable.ContainsKey(si.project) || !data.LiteratureTable.ContainsKey(si.literature)) return Messages.Fail;
+
             Reference r = GetReference(si.project, si.literature);
             if (r != null && r is Suggestion) return Messages.Fail;
 

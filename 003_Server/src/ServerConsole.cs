@@ -33,8 +33,8 @@ namespace Server
 
             string input;
 
-            // Repeats the choice until exit is selected
-            while ((input = Console.ReadLine()).ToLower() != "quit")
+            // Repeats the choice until exit is selected or the input ends
+            while ((input = Console.ReadLine()) != null && input.ToLower() != "quit")
             {
                 string[] parts = input.Split(' ');
                 string command = parts[0].ToLower();

@@ -72,6 +72,14 @@ namespace Server.Data
                         currentProject = new Project(ID, StartDate, DateTime.MinValue, Subject, Title, Synopsis, "", false);
                     }
 
+                    if (reader.NodeType == XmlNodeType.Element && reader.Name == "ID")
+                    {
+                        reader.Read();
+                        reader.MoveToContent();
+                        ID = Convert.ToInt32(reader.Value);
+                        currentProject = new Project(ID, StartDate, DateTime.MinValue, Subject, Title, Synopsis, "", false);
+                    }
+
                     if (reader.NodeType == XmlNodeType.Element && reader.Name == "StartDate")
                     {
                         reader.Read();
@@ -152,6 +160,14 @@ namespace Server.Data
                     if (reader.NodeType == XmlNodeType.Element && reader.Name == "Literature")
                     {
                         if (currentLiterature != null) data.Add(currentLiterature.ID, currentLiterature);
+                        currentLiterature = new Literature(id, null, ISBN, title, author, summary, "",eDate, type);
+                    }
+
+                    if (reader.NodeType == XmlNodeType.Element && reader.Name == "ID")
+                    {
+                        reader.Read();
+                        reader.MoveToContent();
+                        id = Convert.ToInt32(reader.Value);
                         currentLiterature = new Literature(id, null, ISBN, title, author, summary, "",eDate, type);
                     }
 
@@ -378,38 +394,52 @@ namespace Server.Data
             {
                 Person person = null;
                 Project prj = null;
-                Shared.RoleType type = default(Shared.RoleType);
-                bool b=false;
+                Literature lit = null;
+                DateTime date = DateTime.Now;
+                bool used = false;
+                string status = "", title = "", text = "", reason = "";
+                int rating = 0;
                 while (reader.Read())
                 {
                     reader.MoveToContent();
 
-                    if (reader.NodeType == XmlNodeType.Element && reader.Name == "Role")
+                    // SaveProjects names each element after the reference's class and writes its
+                    // fields inside it, so the reference is built when the element closes.
+                    if (reader.NodeType == XmlNodeType.EndElement && (reader.Name == "Reference" || reader.Name == "Review" || reader.Name == "Suggestion"))
                     {
-                        if (b) prj.AddPerson(person, type);
-                        b = true;
+                        Reference r;
+                        if (reader.Name == "Review")
+                            r = new Review(prj, person, lit, date, used, status, title, text, rating);
+                        else if (reader.Name == "Suggestion")
+                            r = new Suggestion(prj, person, lit, date, used, status, reason);
+                        else
+                            r = new Reference(prj, lit, date, used, status);
+                        prj.References.Add(r);
+                        lit.References.Add(r);
                     }
-                    if (reader.NodeType == XmlNodeType.Element && reader.Name == "Person")
-                    {
-                        reader.Read();
-                        reader.MoveToContent();
-                        person = this.data.PersonTable[Convert.ToString(reader.Value)];
-                    }
-
-                    if (reader.NodeType == XmlNodeType.Element && reader.Name == "Type")
-                    {
-                        reader.Read();
-                        reader.MoveToContent();
-                        type = (RoleType)Enum.Parse(typeof(RoleType), reader.Value.ToString());
-                    }
-                    if (reader.NodeType == XmlNodeType.Element && reader.Name == "Project")
-                    {
-                        reader.Read();
-                        reader.MoveToContent();
-                        prj = this.data.ProjectTable[Convert.ToInt32(reader.Value)];
-                    }
+                    if (reader.NodeType != XmlNodeType.Element)
+                        continue;
+                    if (reader.Name == "Project")
+                        prj = this.data.ProjectTable[Convert.ToInt32(reader.ReadString())];
+                    if (reader.Name == "Literature")
+                        lit = this.data.LiteratureTable[Convert.ToInt32(reader.ReadString())];
+                    if (reader.Name == "Date")
+                        date = DateTime.Parse(reader.ReadString());
+                    if (reader.Name == "Used")
+                        used = Convert.ToBoolean(reader.ReadString());
+                    if (reader.Name == "Status")
+                        status = reader.ReadString();
+                    if (reader.Name == "Title")
+                        title = reader.ReadString();
+                    if (reader.Name == "Text")
+                        text = reader.ReadString();
+                    if (reader.Name == "Rating")
+                        rating = Convert.ToInt32(reader.ReadString());
+                    if (reader.Name == "Member" || reader.Name == "Supervisor")
+                        person = this.data.PersonTable[reader.ReadString()];
+                    if (reader.Name == "Reason")
+                        reason = reader.ReadString();
                 }
-                if (b) prj.AddPerson(person, type);
             }
         }
         private void SaveTags(DataContainer data)
@@ -498,6 +528,7 @@ namespace Server.Data
                                         Suggestion r = (Suggestion)re;
        
                                         writerS.WriteElementString("Supervisor", r.Person.UserName);
+                                        writerS.WriteElementString("Reason", r.Reason);
                                     }
 
                                     writerS.WriteEndElement();
@@ -552,6 +583,7 @@ namespace Server.Data
                     writer.WriteElementString("Author", l[i].Author);
                     writer.WriteElementString("Summary", l[i].Summary);
                     writer.WriteElementString("Source", l[i].Source);
+                    writer.WriteElementString("Date", l[i].Date.ToFileTime().ToString());
                     writer.WriteElementString("Type", l[i].Type.ToString());
                     writer.WriteElementString("Creator", l[i].Creator.UserName.ToString());
                     writer.WriteEndElement();

@@ -107,6 +107,7 @@ namespace Server.Net
 
 		public ProjectInfo[] GetUsersProjects(string username)
 		{
+			if (user == null) return new ProjectInfo[0];
 			return catalogue.GetUsersProjects(username);
 		}
 		#endregion

@@ -397,6 +397,13 @@ namespace Server.Test
             // This proves the update changed status and nothing else.
             createRef.status = getRef.status;
             Assert.AreEqual(createRef, getRef, "UpdateReference Test 2");
+
+            // A pair with no reference has no comments, and deleting referenced literature takes
+            // the reference along, so the project still deletes.
+            Assert.AreEqual(0, catalogue.GetComments(lit + 1, pro).Length, "GetComments Test");
+            catalogue.DeleteLiterature(lit);
+            Assert.AreEqual(0, catalogue.ListReferences(pro).Length, "DeleteLiterature Test");
+            Assert.AreEqual(Shared.Messages.OK, catalogue.DeleteProject(pro), "DeleteProject Test");
         }
 
         [Test]

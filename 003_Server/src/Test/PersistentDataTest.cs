@@ -236,7 +236,7 @@ namespace Server.Test
                                 }
                             }
                             Assert.IsNotNull(loadedRefence, "Reference Exists Test");
-                            if(r is Reference)
+                            if(r.GetType() == typeof(Reference))
                                 Assert.AreEqual(r.Info, loadedRefence.Info, "Reference Consistency Test");
                             else if (r is Review)
                                 Assert.AreEqual(((Review)r).Info, ((Review)loadedRefence).Info, 
@@ -355,12 +355,12 @@ namespace Server.Test
                 Comment c = new Comment(id, data.PersonTable["user" + 
                     r.Next(data.PersonTable.Count)],
                     "Comment " + id, "Text " + id, type);
-                // Nested comments are added to the same list as their parent, so each call with
+                // Nested comments are added to the new comment's own list, so each call with
                 // level L adds commentCount + commentCount^2 + ... + commentCount^L comments; with
                 // 10 and 2 that is 110 per subject.
                 comments.Add(c);
                 allComments.Add(c.ID, c);
-                CreateShitloadOfComments(level - 1, commentCount, data, comments, allComments,
+                CreateShitloadOfComments(level - 1, commentCount, data, c.Comments, allComments,
                     CommentType.Comment);
             }
 

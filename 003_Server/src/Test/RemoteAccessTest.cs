@@ -79,12 +79,12 @@ namespace Server.Test
             object[] got = AsClient(delegate()
             {
                 IAccessHandler handler = Connect();
-                int id;
-                return new object[] { handler.CreateProject(new ProjectInfo(), out id), handler.ListProjects(),
+                int id = NewProject(LogIn("alice"));
+                return new object[] { handler.CreateProject(new ProjectInfo(), out id), handler.ListProjects(), handler.GetUsersProjects("alice").Length,
                     handler.Login("alice", Utils.HashedValue("wrong")), handler.Login("nobody", Utils.HashedValue("nobody")), handler.WhoAmI,
                     handler.Login("alice", Utils.HashedValue("alice")), handler.WhoAmI };
             });
-            Assert.AreEqual(new object[] { Messages.OperationNotAllowed, null, Messages.LoginFailed, Messages.LoginFailed, null, Messages.OK, "alice" }, got);
+            Assert.AreEqual(new object[] { Messages.OperationNotAllowed, null, 0, Messages.LoginFailed, Messages.LoginFailed, null, Messages.OK, "alice" }, got);
         }
 
         [Test]
