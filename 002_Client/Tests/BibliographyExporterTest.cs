@@ -35,6 +35,11 @@ namespace Client.Tests
             StringAssert.Contains("@Article{4,", text);
             StringAssert.Contains("author= \"Gamma\"", text);
             StringAssert.Contains("year= \"1994\"", text);
+            StringAssert.Contains("title= \"C++ {templates} & <tricks> \\ {\"}Ærø{\"}\"", text);
+
+            List<LiteratureInfo> blank = new List<LiteratureInfo>();
+            blank.Add(new LiteratureInfo(5, "alice", null, "Notes", null, "", "", new DateTime(2001, 1, 1), LiteratureType.Book));
+            StringAssert.Contains("author= \"\"", new BibliographyExporter(blank).getBibliography(BibliographyType.BibTeX, out filename));
         }
 
         [Test]

@@ -72,9 +72,12 @@ namespace Client.Tests
             CollectionAssert.AreEquivalent(new object[] { "Solar Cells", "Wind Power" }, Titles());
             Sidebar.Items[4].Selected = true;
             CollectionAssert.AreEquivalent(new object[] { "alice", "bob", "carol", "dave" }, Ui.Column(grid, "UserName"));
+            foreach (string user in new string[] { "alice", "bob", "carol" })
+                foreach (int id in new int[] { aliceProject, bobProject, aliceEntry })
+                    catalogue.AddTag("wind", id, user);
             Sidebar.Items[5].Selected = true;
-            Assert.AreEqual(new object[] { "energy", "wind" }, Ui.Column(grid, "Tag Name"));
-            Assert.AreEqual(new object[] { "3", "1" }, Ui.Column(grid, "Tag Usage"));
+            Assert.AreEqual(new object[] { "wind", "energy" }, Ui.Column(grid, "Tag Name"));
+            Assert.AreEqual(new object[] { 10, 3 }, Ui.Column(grid, "Tag Usage"));
         }
 
         [Test]

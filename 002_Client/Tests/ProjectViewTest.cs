@@ -119,6 +119,12 @@ namespace Client.Tests
             });
             Ui.Click(view, "btnAddReference");
             Assert.AreEqual(new object[] { "Solar Cells" }, Ui.Column(literature, "Title").ToArray());
+            TabControl tabs = Ui.Find<TabControl>(view, "tabControl1");
+            tabs.SelectedIndex = 1;
+            Ui.SelectRow(Ui.Find<DataGridView>(view, "dgvMembers"), "Username", "alice");
+            tabs.SelectedIndex = 2;
+            Ui.SelectRow(literature, "Title", "Solar Cells");
+            Assert.IsFalse(Ui.Find<Button>(view, "btnRemoveMember").Enabled);
 
             Ui.SelectRow(literature, "Title", "Solar Cells");
             Ui.Raise(literature, "OnCellContentClick", new DataGridViewCellEventArgs(0, 0));
@@ -133,13 +139,25 @@ namespace Client.Tests
         [Test]
         public void SubmitLocksTheDetails()
         {
-            ProjectView view = Open(0);
+            catalogue.AssignUser("bob", project, RoleType.Member);
+            ProjectView view = Open(1);
+            Ui.Find<TextBox>(view, "txtPISynopsis").Text = "Cheaper cells";
             dialogs.Then(DialogResult.Yes);
             LinkLabel submit = Ui.Find<LinkLabel>(view, "lnkSubmit");
             Ui.Raise(submit, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(submit.Links[0]));
             Assert.IsTrue(catalogue.GetProject(project).IsSubmitted);
             Assert.IsFalse(Ui.Find<TextBox>(view, "txtPITitle").Enabled);
             Assert.IsFalse(Ui.Find<Button>(view, "btnAddMember").Enabled);
+
+            Ui.SelectRow(Ui.Find<DataGridView>(view, "dgvMembers"), "Username", "bob");
+            ContextMenuStrip menu = Ui.Field<ContextMenuStrip>(view, "contextPeople");
+            Ui.Raise(menu, "OnOpening", new CancelEventArgs());
+            Assert.AreEqual(new object[] { 2, false }, new object[] { menu.Items.Count, menu.Items[0].Enabled });
+
+            // Closing saves the edited synopsis and keeps the project submitted.
+            dialogs.Then(DialogResult.Yes);
+            view.Close();
+            Assert.AreEqual(new object[] { "Cheaper cells", true }, new object[] { catalogue.GetProject(project).Synopsis, catalogue.GetProject(project).IsSubmitted });
         }
     }
 }

@@ -96,10 +96,14 @@ namespace Client.Tests
                 login.Client.Stop();
 
                 LoginForm next = new LoginForm();
+                next.Show();
+                object[] remembered = { Ui.Find<TextBox>(next, "txtUsername").Text, Ui.Find<TextBox>(next, "txtPassword").Text, Ui.Find<CheckBox>(next, "chkRememberMe").Checked };
+                Ui.Click(next, "btnLogin");
+                next.Client.Stop();
                 return new object[] { messages.Count > 0 ? messages[0] : null, afterWrong, login.DialogResult, who,
-                    Ui.Find<TextBox>(next, "txtUsername").Text, Ui.Find<TextBox>(next, "txtPassword").Text, Ui.Find<CheckBox>(next, "chkRememberMe").Checked };
+                    remembered[0], remembered[1], remembered[2], next.DialogResult };
             });
-            Assert.AreEqual(new object[] { "Wrong user name or password.", DialogResult.None, DialogResult.OK, "frank", "frank", "pw", true }, got);
+            Assert.AreEqual(new object[] { "Wrong user name or password.", DialogResult.None, DialogResult.OK, "frank", "frank", Utils.HashedValue("pw"), true, DialogResult.OK }, got);
         }
 
         [Test]

@@ -174,9 +174,9 @@ namespace Client
                     {
                         fields.Add("editor", "");
                     }
-                    // If chapter is present but pages is not, pages is added; if pages is already
-                    // present with chapter missing, Add throws on the duplicate key.
-                    if (!fields.ContainsKey("chapter") || !fields.ContainsKey("pages"))
+                    // An in-book entry needs a chapter or pages; with neither, an empty pages field
+                    // is added.
+                    if (!fields.ContainsKey("chapter") && !fields.ContainsKey("pages"))
                     {
                         fields.Add("pages", "");
                     }
@@ -305,11 +305,9 @@ namespace Client
             str += "{" + this.citeKey + "," + Environment.NewLine;
             foreach (KeyValuePair<string, string> kvp in this.fields)
             {
-                string value = kvp.Value.ToString();
-                // Regex.Escape puts backslashes before regex metacharacters such as . ( ) + ? and
-                // escapes whitespace, so a title like "C++ (2nd ed.)" comes out as "C\+\+\ \(2nd\
-                // ed\.\)" in the entry.
-                value = Regex.Escape(value);
+                string value = kvp.Value ?? "";
+                // A double quote is braced, so that it does not end the quoted field.
+                value = value.Replace("\"", "{\"}");
                 if (theType == LiteratureType.Misc && kvp.Key.ToString() == "note")
                     value = "\\texttt{" + value + "}";
                 // Each field is written as `    key= "value",` with a comma after the last field

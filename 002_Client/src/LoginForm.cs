@@ -6,7 +6,8 @@ namespace Client
 {
 	/// <summary>
 	/// Connects to the server and logs in. The user name, server, port and remember-me choice are
-	/// kept in LocalSettings; the password only when "Remember me" is ticked.
+	/// kept in LocalSettings; the password's hash only when "Remember me" is ticked, and an unchanged
+	/// remembered password is sent as that hash.
 	/// </summary>
 	public partial class LoginForm : Form
 	{
@@ -70,14 +71,15 @@ namespace Client
 			}
 			if (!Connect())
 				return;
-			if (accessHandler.Login(txtUsername.Text, Utils.HashedValue(txtPassword.Text)) != Messages.OK)
+			string password = txtPassword.Text.Length > 0 && txtPassword.Text == settings.Password ? settings.Password : Utils.HashedValue(txtPassword.Text);
+			if (accessHandler.Login(txtUsername.Text, password) != Messages.OK)
 			{
 				MessageBox.Show("Wrong user name or password.", "Login failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
 			settings.Username = txtUsername.Text;
 			settings.RememberMe = chkRememberMe.Checked;
-			settings.Password = chkRememberMe.Checked ? txtPassword.Text : "";
+			settings.Password = chkRememberMe.Checked ? password : "";
 			DialogResult = DialogResult.OK;
 			Close();
 		}

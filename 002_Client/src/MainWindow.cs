@@ -324,7 +324,7 @@ namespace Client
 							dr["Subject"] = proview.Projectinfo.subject;
 							dr["object"] = proview.Projectinfo;
 							dr["Department"] = proview.Projectinfo.department;
-							dr["Year"] = proview.Projectinfo.Date.Year.ToString();
+							dr["Year"] = proview.Projectinfo.Date == DateTime.MinValue ? "" : proview.Projectinfo.Date.Year.ToString();
 						}
 						else if (gridFormat == GridFormats.Search)
 						{
@@ -332,7 +332,7 @@ namespace Client
 							dr["Title"] = proview.Projectinfo.Title;
 							dr["Description"] = proview.Projectinfo.Description;
 							dr["object"] = proview.Projectinfo;
-							dr["Date"] = proview.Projectinfo.Date.Year.ToString();
+							dr["Date"] = proview.Projectinfo.Date == DateTime.MinValue ? "N/A" : proview.Projectinfo.Date.Year.ToString();
 						}
 					}
 					if (item is LiteratureInfo) {
@@ -344,7 +344,7 @@ namespace Client
 							dr["Author(s)"] = literatureView.LiteratureInfo.author;
 							dr["object"] = literatureView.LiteratureInfo;
 							dr["ISBN"] = literatureView.LiteratureInfo.isbn;
-							dr["Year"] = literatureView.LiteratureInfo.Date.Year.ToString();
+							dr["Year"] = literatureView.LiteratureInfo.Date == DateTime.MinValue ? "" : literatureView.LiteratureInfo.Date.Year.ToString();
 						}
 						else if (gridFormat == GridFormats.Search)
 						{
@@ -352,7 +352,7 @@ namespace Client
 							dr["Title"] = literatureView.LiteratureInfo.title;
 							dr["Description"] = literatureView.LiteratureInfo.Description;
 							dr["object"] = literatureView.LiteratureInfo;
-							dr["Date"] = literatureView.LiteratureInfo.Date.Year.ToString();
+							dr["Date"] = literatureView.LiteratureInfo.Date == DateTime.MinValue ? "N/A" : literatureView.LiteratureInfo.Date.Year.ToString();
 						}
 					}
 					// Users and tags have no edit dialog, so a double-click runs a search on them
@@ -410,6 +410,8 @@ namespace Client
 				if (gridFormat == GridFormats.Literature ||
 					gridFormat == GridFormats.Project)
 					deleteToolStripMenuItem.Enabled = true;
+				else
+					deleteToolStripMenuItem.Enabled = false;
 			}
 		}
 
@@ -698,7 +700,7 @@ namespace Client
 			currentData.Columns.Add("object", typeof(TagInfo));
 			currentData.Columns.Add(" ", typeof(Image));
 			currentData.Columns.Add("Tag Name", typeof(string));
-			currentData.Columns.Add("Tag Usage", typeof(string));
+			currentData.Columns.Add("Tag Usage", typeof(int));
 			mainGridView.DataSource = null;
 			mainGridView.DataSource = currentData;
 			gridFormat = GridFormats.Tag;
@@ -813,12 +815,13 @@ namespace Client
 			ListViewItem li;
 			string legend = "find.png";
 			bool knownQuery = false;
-			// Recent searches match case-insensitively. A repeated query reselects its existing
-			// sidebar entry and refreshes the count in its text instead of adding a duplicate.
+			// Recent searches match case-insensitively, of the same type and mode. A repeated
+			// query reselects its existing sidebar entry and refreshes the count in its text
+			// instead of adding a duplicate.
 			foreach (ListViewItem pvsLi in previousSearches)
 			{
 				PreviousSearch ps = (PreviousSearch)pvsLi.Tag;
-				if (ps.query.ToLower() == query.ToLower())
+				if (ps.query.ToLower() == query.ToLower() && ps.types == type && ps.byTag == searchType)
 				{
 					knownQuery=true;
 					pvsLi.Selected = true;

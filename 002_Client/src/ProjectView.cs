@@ -209,7 +209,7 @@ namespace Client
 			}
 			else
 			{
-				p = new ProjectInfo(this.projectinfo.id, startTime, new DateTime(), subject, title, department, synopsis, false);
+				p = new ProjectInfo(this.projectinfo.id, startTime, this.projectinfo.endDate, subject, title, department, synopsis, this.projectinfo.submitted);
 				message = accessHandler.UpdateProject(p);
 			}
 			
@@ -505,13 +505,13 @@ namespace Client
 		
 		void dgvLiterature_SelectionChanged(object sender, EventArgs e)
 		{
-			if(dgvMembers.SelectedRows.Count == 1 && (currentRole.Type == RoleType.Creator || currentRole.Type == RoleType.Member))
+			if(dgvLiterature.SelectedRows.Count == 1 && (currentRole.Type == RoleType.Creator || currentRole.Type == RoleType.Member))
 			{
-				btnRemoveMember.Enabled = true;
+				btnRemoveSelectedBib.Enabled = true;
 			}
 			else
 			{
-				btnRemoveMember.Enabled = false;
+				btnRemoveSelectedBib.Enabled = false;
 			}
 		}
 		
@@ -629,12 +629,12 @@ namespace Client
 		#region Submit
 		void lnkSubmit_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			if(MessageBox.Show("Are you sure that you want to sudmit your project?\nIf you sudmit you the project you will not be able to edit in the project anymore.", "Submit project?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button3) == DialogResult.Yes)
+			if(MessageBox.Show("Are you sure that you want to sudmit your project?\nIf you sudmit you the project you will not be able to edit in the project anymore.", "Submit project?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 			{
-				// The submitted flag is pushed to the server before the controls are locked for
-				// this window.
+				// The submitted flag is pushed to the server, and the controls are locked for this
+				// window only when the server took it.
 				projectinfo.submitted = true;
-				accessHandler.UpdateProject(projectinfo);
+				projectinfo.submitted = accessHandler.UpdateProject(projectinfo) == Messages.OK;
 				theDisAndEnabler(projectinfo.submitted);
 			}
 		}
@@ -693,7 +693,7 @@ namespace Client
 			ReviewInfo[] reviews = this.accessHandler.ListReviews(this.projectinfo.id);
 			Reference r = new Reference(itemInTheStoreDatabase, reviews, this.projectinfo.id);
 			r.ShowDialog();
-			if(r.ID != -1)
+			if(r.ID > -1)
 			{
 				ReferenceInfo newreference = new ReferenceInfo(this.projectinfo.id, r.ID, DateTime.Now, false, "Noget");
 				accessHandler.CreateReference(newreference);
@@ -717,12 +717,14 @@ namespace Client
 			// Items are rebuilt at each opening so they match the current selection in dgvMembers.
 			this.contextPeople.Items.Clear();
 			
-			//Always available
+			//Available where the member buttons are: to the creator, until the project is submitted
 			ToolStripMenuItem item1000 = new ToolStripMenuItem("Add Member...");
-			item1000.Enabled = true;
+			item1000.Enabled = btnAddMember.Visible && btnAddMember.Enabled;
 			item1000.Click += new EventHandler(this.btnAddMember_Click);
 			this.contextPeople.Items.Add(item1000);
 			contextPeople.Items.Add(new ToolStripSeparator());
+			if(!item1000.Enabled)
+				return;
 			
 			if(dgvMembers.SelectedRows.Count == 1)
 			{

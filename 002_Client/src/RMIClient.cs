@@ -48,6 +48,10 @@ namespace Client
 			catch (Exception ex)
 			{
 				errorMessage = ex.Message;
+				// A channel that did not register is dropped, so that the next Connect does not
+				// unregister it.
+				if (Array.IndexOf(ChannelServices.RegisteredChannels, chan) < 0)
+					chan = null;
 			}
 			return null;
 		}
