@@ -76,7 +76,7 @@ namespace TagControls.Tests
             cloud.Username = "alice";
             cloud.Tags = SomeTags();
             Assert.AreEqual(new string[] { "ps", "wii", "xbox" }, Drawn(cloud).ToArray());
-            Assert.AreEqual(cloud.maxTagSize + cloud.minTagSize, Find(cloud, "flowLayoutPanel").Controls[1].Font.Size, 0.01);
+            Assert.AreEqual(cloud.maxTagSize, Find(cloud, "flowLayoutPanel").Controls[1].Font.Size, 0.01);
 
             cloud.SortBy = TagCloud.SortOrder.Size;
             Assert.AreEqual(new string[] { "wii", "xbox", "ps" }, Drawn(cloud).ToArray());
@@ -117,6 +117,33 @@ namespace TagControls.Tests
             Assert.AreEqual(new TagInfo("old", 7, "alice"), container.RemovedTag);
             Assert.IsFalse(container.Tags.Contains(new TagInfo("old", 7, "alice")));
             Assert.AreEqual(new object[] { TagContainerEventArgs.TagContainerEventType.TagAdded, TagContainerEventArgs.TagContainerEventType.TagRemoved }, raised.ToArray());
+        }
+
+        [Test]
+        public void ContainerScrollsBackToTheTopWhenTheTagsFitAgain()
+        {
+            TagContainer container = new TagContainer();
+            container.Username = "alice";
+            List<TagInfo> tags = new List<TagInfo>();
+            for (int i = 0; i < 40; i++)
+                tags.Add(new TagInfo("tag" + i, 7, "alice"));
+            container.Tags = tags;
+            LinkLabel showAll = (LinkLabel)Find(container, "linShowAllTags");
+            Raise(showAll, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(showAll.Links[0]));
+            Control scrollBar = Find(container, "vScrollBar");
+            Assert.IsTrue(scrollBar.Enabled);
+            Raise(scrollBar, "OnScroll", new ScrollEventArgs(ScrollEventType.ThumbPosition, 100));
+            Control panel = Find(container, "panContainer");
+            Assert.AreEqual(-100, panel.Top);
+
+            for (int i = 0; i < 38; i++)
+                foreach (Control control in panel.Controls)
+                    if (control is LinkLabel && ("tag" + i).Equals(control.Tag))
+                    {
+                        Raise(control, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(((LinkLabel)control).Links[0]));
+                        break;
+                    }
+            Assert.AreEqual(new object[] { 2, false, 0 }, new object[] { container.Tags.Count, scrollBar.Enabled, panel.Top });
         }
     }
 }

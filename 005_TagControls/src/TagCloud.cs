@@ -153,6 +153,14 @@ namespace TagControls
         private void RenderCloud()
         {
             this.SuspendLayout();
+            // The old labels and their fonts are released before a new set is drawn.
+            while (flowLayoutPanel.Controls.Count > 0)
+            {
+                Control old = flowLayoutPanel.Controls[0];
+                Font font = old.Font;
+                old.Dispose();
+                font.Dispose();
+            }
             flowLayoutPanel.Controls.Clear();
             if (tagslist.Count == 0)
             {
@@ -179,10 +187,10 @@ namespace TagControls
                     {
                         System.Windows.Forms.LinkLabel lilTagCloud = new System.Windows.Forms.LinkLabel();
                         lilTagCloud.AutoSize = true;
-                        // Weight is scaled as a percentage of maxsize and then offset by
-                        // mintagsize. For example, weight 50 with the defaults gives 50 / 100 * 20
-                        // + 5 = 15 points, and weight 0 gives 5.
-                        calcfontsize = Convert.ToSingle(ti.Weight) / 100 * this.maxsize + this.mintagsize;
+                        // Weight is scaled as a percentage of the range from mintagsize to
+                        // maxsize. For example, weight 50 with the defaults gives 50 / 100 * 15
+                        // + 5 = 12.5 points, weight 0 gives 5 and weight 100 gives 20.
+                        calcfontsize = Convert.ToSingle(ti.Weight) / 100 * (this.maxsize - this.mintagsize) + this.mintagsize;
                         lilTagCloud.Font = new System.Drawing.Font("Microsoft Sans Serif", calcfontsize);
                         lilTagCloud.Location = new System.Drawing.Point(0, 0);
                         lilTagCloud.Name = "linkLabel1";
@@ -198,7 +206,7 @@ namespace TagControls
                         {
                             System.Windows.Forms.LinkLabel lilTagCloud = new System.Windows.Forms.LinkLabel();
                             lilTagCloud.AutoSize = true;
-                            calcfontsize = Convert.ToSingle(ti.Weight) / 100 * this.maxsize + this.mintagsize;
+                            calcfontsize = Convert.ToSingle(ti.Weight) / 100 * (this.maxsize - this.mintagsize) + this.mintagsize;
                             lilTagCloud.Font = new System.Drawing.Font("Microsoft Sans Serif", calcfontsize);
                             lilTagCloud.Location = new System.Drawing.Point(0, 0);
                             lilTagCloud.Name = "linkLabel1";

@@ -231,6 +231,12 @@ namespace TagControls
                 vScrollBar.SmallChange = 20;
                 vScrollBar.Enabled = true;
             }
+            else
+            {
+                // Nothing to scroll: the container goes back to the top.
+                vScrollBar.Value = 0;
+                panContainer.Top = 0;
+            }
             vScrollBar.Minimum = 0;
         }
 
