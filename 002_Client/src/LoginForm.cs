@@ -71,7 +71,7 @@ namespace Client
 			}
 			if (!Connect())
 				return;
-			string password = txtPassword.Text.Length > 0 && txtPassword.Text == settings.Password ? settings.Password : Utils.HashedValue(txtPassword.Text);
+			string password = txtPassword.Text == settings.Password ? settings.Password : Utils.HashedValue(txtPassword.Text);
 			if (accessHandler.Login(txtUsername.Text, password) != Messages.OK)
 			{
 				MessageBox.Show("Wrong user name or password.", "Login failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
